@@ -1,0 +1,88 @@
+using System;
+using System.Runtime.CompilerServices;
+using Synergex.SynergyDE;
+
+#pragma warning disable 1957
+
+namespace CodeGen.RepositoryAPI
+{
+   /// <summary>
+   /// Data structure wrapper for strIdentifier
+   /// </summary>
+   [SynStructAttribute(md=128,sz=30,nm="CodeGen.RepositoryAPI.strIdentifier")]
+   public sealed partial class strIdentifier : IStructWrapper<strIdentifier>
+   {
+      /// <summary>
+      /// Descriptor and LoadedDescriptor both cover all 30 bytes starting at the record's base
+      /// offset, so either one reads or writes the whole identifier.
+      /// </summary>
+      public AlphaDesc Descriptor;
+      public static AlphaDesc RelativeDescriptor;
+
+      [SynLoadAttribute(rt=16,tp=ld.a,sz=30,of=0)]
+      public AlphaDesc LoadedDescriptor;
+
+      public static AlphaDesc RelativeTemplate;
+
+      public strIdentifier()
+      {
+      }
+
+      public strIdentifier(ref nt ptr)
+      {
+         nint lp_data = SysUtil2.MakePtr<nt>(ref ptr);
+         InitDescr(lp_data, 0);
+         // Unlike FromPointer, this constructor also resets the whole 30-byte record, overwriting
+         // whatever the memory held.
+         InitRange(0, 30, 3);
+      }
+
+      public static strIdentifier FromPointer(ref nt ptr)
+      {
+         strIdentifier self_;
+         nint lp_data;
+
+         self_ = new strIdentifier();
+         lp_data = SysUtil2.MakePtr<nt>(ref ptr);
+         self_.InitDescr(lp_data, 0);
+         return self_;
+      }
+
+      nint DataPointer;
+
+      public unsafe void InitDescr(nint ptr, int offs)
+      {
+         Descriptor = new AlphaDesc(ptr, offs, 30);
+         LoadedDescriptor = new AlphaDesc(ptr, 0+offs, 30);
+         // Stores base plus offset, so InitRange positions and Assign are relative to the record
+         // start, not the buffer start.
+         this.DataPointer = (nint)((byte*)ptr+offs);
+      }
+
+      public void InitApply()
+      {
+         InitRange(0, 30, 3);
+      }
+
+      static strIdentifier()
+      {
+         RelativeDescriptor = AlphaDesc.CreateRelative(0, 30);
+         RelativeTemplate = AlphaDesc.CreateRelative(0, 30);
+      }
+
+      public strIdentifier Assign(strIdentifier rhs)
+      {
+         // Copies the record as one nt value through the stored data pointers, so both wrappers
+         // must have been set up through InitDescr first.
+         SysUtil2.MakeRef<nt>(this.DataPointer) = SysUtil2.MakeRef<nt>(rhs.DataPointer);
+         return this;
+      }
+
+      public unsafe void InitRange(int pos, int len, int flg)
+      {
+         // Writes len bytes from pos; pos plus len must stay within 30.
+         SysRoutines.init((nint)((byte*)this.DataPointer+pos), SysUtil2.MakePtr<byte>(ref strIdentifier.aby), pos, len);
+      }
+
+   }
+}

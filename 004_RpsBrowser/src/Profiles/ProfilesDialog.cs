@@ -1,0 +1,184 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using Synergex.SynergyDE;
+
+namespace RpsBrowser.Profiles
+{
+	public partial class ProfilesDialog : Form
+	{
+		private ProfileManager mProfileManager = null;
+		private string mDefaultProfile = null;
+		private bool creatingProfile = false;
+		private bool creatingLogical = false;
+
+		#region Constructors
+
+		/// <param name="aProfileManager"></param>
+		public ProfilesDialog(ProfileManager aProfileManager)
+		{
+			// ResetState ignores all three arguments; it clears the default profile name and both
+			// creating flags.
+			ResetState(0, 184, 3);
+			InitializeComponent();
+			mProfileManager = aProfileManager;
+		}
+
+		/// <param name="aProfileManager"></param>
+		/// <param name="aProfileName"></param>
+		public ProfilesDialog(ProfileManager aProfileManager, string aProfileName)
+		{
+			// ResetState runs first and blanks mDefaultProfile, so the name passed in must be
+			// stored after it.
+			ResetState(0, 184, 3);
+			InitializeComponent();
+			mProfileManager = aProfileManager;
+			mDefaultProfile = aProfileName;
+		}
+
+		#endregion
+
+		public void ResetState(int pos, int len, int flg)
+		{
+			mDefaultProfile = "";
+			creatingProfile = false;
+			creatingLogical = false;
+		}
+
+		#region Event Handlers
+
+		private void profileManagerBindingSource_CurrentChanged(object sender, EventArgs e)
+		{
+			// When no profile is selected, the detail source is cleared so the file boxes and
+			// logicals grid show nothing.
+			if (profileManagerBindingSource.Current != null)
+				profileBindingSource.DataSource = profileManagerBindingSource.Current;
+			else
+				profileBindingSource.Clear();
+		}
+
+		private void btnNewProfile_Click(object sender, EventArgs e)
+		{
+			NewProfileDialog npd = new NewProfileDialog();
+			if (npd.ShowDialog(this) == DialogResult.OK)
+			{
+				// AddNew appends the profile before it has a name; the resets make the list and
+				// detail fields pick up the name set afterwards.
+				Profile newProfile = (Profile)profileManagerBindingSource.AddNew();
+				newProfile.Name = npd.ProfileName;
+				profileManagerBindingSource.ResetCurrentItem();
+				profileBindingSource.ResetCurrentItem();
+			}
+		}
+
+		private void btnDeleteProfile_Click(object sender, EventArgs e)
+		{
+			// Delete stays disabled until enabled here, so this assumes a profile is selected.
+			Profile profile = (Profile)profileManagerBindingSource.Current;
+
+			string msg = string.Format("Delete profile {0}?", profile.Name);
+			if (MessageBox.Show(this, msg, "Confirm Delete", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+			{
+				mProfileManager.DeleteProfile(profile);
+				profileManagerBindingSource.ResetBindings(false);
+				// Once the last profile is gone, Delete is disabled again.
+				btnDeleteProfile.Enabled = profileManagerBindingSource.Count > 0;
+			}
+		}
+
+		private void btnDrillMainFile_Click(object sender, EventArgs e)
+		{
+			using (OpenFileDialog dialog = new OpenFileDialog())
+			{
+				dialog.Filter = "RPS Main File|rpsmain.ism|ISAM Files (*.ism)|*.ism|All Files (*.*)|*.*";
+				Profile profile = (Profile)profileBindingSource.Current;
+				// With no profile selected there is nothing to fill, so no dialog is shown.
+				if (profile == null)
+					return;
+				if (!string.IsNullOrWhiteSpace(profile.RpsMainFile) && File.Exists(profile.RpsMainFile))
+				{
+					dialog.InitialDirectory = Path.GetDirectoryName(profile.RpsMainFile);
+					dialog.FileName = Path.GetFileName(profile.RpsMainFile);
+				}
+
+				if (dialog.ShowDialog(this) == DialogResult.OK)
+				{
+					profile.RpsMainFile = dialog.FileName;
+
+					// The text file is guessed only when none is set, so a path the user chose is
+					// never overwritten.
+					if (profile.RpsTextFile == null)
+					{
+						// The last "main" is replaced, matched ignoring case; for example
+						// C:\r\rpsmain.ism gives C:\r\rpstext.ism, used only if that file exists.
+						int index = dialog.FileName.ToLower().LastIndexOf("main");
+						if (index != -1)
+						{
+							StringBuilder sb = new StringBuilder(dialog.FileName);
+							sb.Remove(index, 4);
+							sb.Insert(index, "text");
+							var textfilename = sb.ToString();
+							if (File.Exists(textfilename))
+								profile.RpsTextFile = textfilename;
+						}
+					}
+
+					// The text boxes are read-only, so the binding must be refreshed by hand to
+					// show the new paths.
+					profileBindingSource.ResetCurrentItem();
+				}
+			}
+		}
+
+		private void btnDrillTextFile_Click(object sender, EventArgs e)
+		{
+			using (OpenFileDialog dialog = new OpenFileDialog())
+			{
+				dialog.Filter = "RPS Text File|rpstext.ism|ISAM Files (*.ism)|*.ism|All Files (*.*)|*.*";
+				Profile profile = (Profile)profileBindingSource.Current;
+				if (profile == null)
+					return;
+				if (!string.IsNullOrWhiteSpace(profile.RpsTextFile) && File.Exists(profile.RpsTextFile))
+				{
+					dialog.InitialDirectory = Path.GetDirectoryName(profile.RpsTextFile);
+					dialog.FileName = Path.GetFileName(profile.RpsTextFile);
+				}
+
+				if (dialog.ShowDialog(this) == DialogResult.OK)
+				{
+					profile.RpsTextFile = dialog.FileName;
+					profileBindingSource.ResetCurrentItem();
+				}
+			}
+		}
+
+		private void ProfilesDialog_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			//Validate all profiles
+			List<string> reasons;
+			// Profiles that fail validation can still be saved if the user presses OK; Cancel
+			// keeps the dialog open.
+			if (!mProfileManager.ValidateProfiles(out reasons))
+			{
+				string message = "One or more profiles failed to validate. Press OK to save the profiles anyway, or press Cancel to fix the problems. The errors were:";
+				foreach (string r in reasons)
+					message = string.Format("{0}{1}{2}", message, "\r\n", r);
+				if (MessageBox.Show(this, message, "Error Validating Profiles", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) == DialogResult.Cancel)
+					e.Cancel = true;
+			}
+
+			//Save all profiles
+			if (!e.Cancel)
+			{
+				// Saving runs on every close that is not cancelled, including Close and the title
+				// bar.
+				if (!mProfileManager.SaveAllProfiles())
+					MessageBox.Show(this, "Failed to save one or more profiles!", "Error Saving Profiles", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			}
+		}
+
+		#endregion
+	}
+}
