@@ -7,7 +7,6 @@ namespace CodeGen.Engine
     using System.Windows.Forms;
 
     using Synergex.SynergyDE;
-    using Synergex.SynergyDE.Select;
     using RepositoryAPI;
     using CodeGen.RepositoryAPI;
 

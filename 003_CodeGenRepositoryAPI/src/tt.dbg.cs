@@ -3,7 +3,6 @@ using global::System.Collections.Generic;
 using global::System.Runtime.CompilerServices;
 using global::System.Runtime.InteropServices;
 using global::Synergex.SynergyDE;
-using global::Synergex.SynergyDE.Select;
 
 namespace CodeGen.RepositoryAPI
 {

@@ -4,6 +4,7 @@ using System.IO;
 using RpsBrowser.Tools;
 using System.Xml;
 using System.Xml.Serialization;
+using _NS_RpsBrowser;
 
 namespace RpsBrowser.Profiles
 {

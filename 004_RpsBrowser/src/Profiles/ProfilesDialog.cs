@@ -49,6 +49,15 @@ namespace RpsBrowser.Profiles
 
 		#region Event Handlers
 
+		private void ProfilesDialog_Load(object sender, EventArgs e)
+		{
+			profileManagerBindingSource.DataSource = mProfileManager;
+			int index = mProfileManager.Profiles.FindIndex(p => p.Name == mDefaultProfile);
+			if (index >= 0)
+				profileManagerBindingSource.Position = index;
+			btnDeleteProfile.Enabled = profileManagerBindingSource.Count > 0;
+		}
+
 		private void profileManagerBindingSource_CurrentChanged(object sender, EventArgs e)
 		{
 			// When no profile is selected, the detail source is cleared so the file boxes and
@@ -109,7 +118,7 @@ namespace RpsBrowser.Profiles
 
 					// The text file is guessed only when none is set, so a path the user chose is
 					// never overwritten.
-					if (profile.RpsTextFile == null)
+					if (string.IsNullOrWhiteSpace(profile.RpsTextFile))
 					{
 						// The last "main" is replaced, matched ignoring case; for example
 						// C:\r\rpsmain.ism gives C:\r\rpstext.ism, used only if that file exists.
