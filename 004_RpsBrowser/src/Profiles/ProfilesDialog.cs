@@ -51,7 +51,10 @@ namespace RpsBrowser.Profiles
 
 		private void ProfilesDialog_Load(object sender, EventArgs e)
 		{
-			profileManagerBindingSource.DataSource = mProfileManager;
+			// Bound to the Profiles list itself, which Mono's BindingSource does not reach through
+			// DataMember.
+			profileManagerBindingSource.DataMember = "";
+			profileManagerBindingSource.DataSource = mProfileManager.Profiles;
 			int index = mProfileManager.Profiles.FindIndex(p => p.Name == mDefaultProfile);
 			if (index >= 0)
 				profileManagerBindingSource.Position = index;
