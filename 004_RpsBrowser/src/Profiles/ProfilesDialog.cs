@@ -66,7 +66,14 @@ namespace RpsBrowser.Profiles
 			// When no profile is selected, the detail source is cleared so the file boxes and
 			// logicals grid show nothing.
 			if (profileManagerBindingSource.Current != null)
+			{
+				// Mono drops the logicals' DataMember while there is no profile, and a grid that
+				// stays bound keeps a row position past the end of a shorter list: rebind both.
+				gridLogicals.DataSource = null;
 				profileBindingSource.DataSource = profileManagerBindingSource.Current;
+				logicalsBindingSource.DataMember = "Logicals";
+				gridLogicals.DataSource = logicalsBindingSource;
+			}
 			else
 				profileBindingSource.Clear();
 		}
@@ -81,6 +88,9 @@ namespace RpsBrowser.Profiles
 				Profile newProfile = (Profile)profileManagerBindingSource.AddNew();
 				newProfile.Name = npd.ProfileName;
 				profileManagerBindingSource.ResetCurrentItem();
+				// Mono raises no CurrentChanged when the first profile is added, so the detail
+				// source is pointed at the new profile here.
+				profileManagerBindingSource_CurrentChanged(this, EventArgs.Empty);
 				profileBindingSource.ResetCurrentItem();
 			}
 		}
@@ -138,8 +148,8 @@ namespace RpsBrowser.Profiles
 					}
 
 					// The text boxes are read-only, so the binding must be refreshed by hand to
-					// show the new paths.
-					profileBindingSource.ResetCurrentItem();
+					// show the new paths; Mono's ResetCurrentItem leaves them as they were.
+					profileBindingSource.ResetBindings(false);
 				}
 			}
 		}
@@ -161,7 +171,7 @@ namespace RpsBrowser.Profiles
 				if (dialog.ShowDialog(this) == DialogResult.OK)
 				{
 					profile.RpsTextFile = dialog.FileName;
-					profileBindingSource.ResetCurrentItem();
+					profileBindingSource.ResetBindings(false);
 				}
 			}
 		}
