@@ -28,7 +28,8 @@ namespace RpsBrowser.Controls
             this.fieldsGrid.AutoGenerateColumns = false;
             addColumn("Name", "Name", 5F);
             addColumn("Description", "Description", 10F);
-            addColumn("DataType", "Type", 3F);
+            // Unbound: fieldsGrid_CellFormatting fills it.
+            addColumn("", "Type", 3F);
             addColumn("Size", "Size", 2F);
             addColumn("Precision", "Precision", 2F);
             addColumn("Position", "Position", 2F);
@@ -52,10 +53,22 @@ namespace RpsBrowser.Controls
                 SelectedFieldChanged(((RpsField)fieldsGrid.SelectedRows[0].DataBoundItem).Name);
         }
 
-        private void fieldsGrid_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        private void fieldsGrid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            // A field type with no .NET mapping throws from DataType; its cell stays empty.
-            e.ThrowException = false;
+            // A field type with no .NET mapping throws from DataType, which a bound cell would meet
+            // while painting; its cell shows the type's name instead.
+            if (e.ColumnIndex == 2 && e.RowIndex >= 0)
+            {
+                RpsField field = (RpsField)fieldsGrid.Rows[e.RowIndex].DataBoundItem;
+                try
+                {
+                    e.Value = field.DataType.ToString();
+                }
+                catch (NotImplementedException ex)
+                {
+                    e.Value = ex.Message;
+                }
+            }
         }
 
         private void InitializeComponent()
@@ -92,7 +105,7 @@ namespace RpsBrowser.Controls
             this.fieldsGrid.StandardTab = true;
             this.fieldsGrid.TabIndex = 6;
             this.fieldsGrid.SelectionChanged += new System.EventHandler(this.fieldsGrid_SelectionChanged);
-            this.fieldsGrid.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.fieldsGrid_DataError);
+            this.fieldsGrid.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.fieldsGrid_CellFormatting);
             // 
             // FieldListControl
             // 

@@ -25,11 +25,12 @@ namespace RpsBrowser.Forms
             else if (Settings.Default.StartCentered)
                 this.StartPosition = FormStartPosition.CenterScreen;
 
-            //set up the toolbar and status bar
+            //set up the toolbar and status bar (Visible reads false until the form is shown, so the
+            //menu checks follow the settings)
             toolStrip1.Visible = Settings.Default.ToolbarVisible;
-            mnuViewToolbar.Checked = toolStrip1.Visible;
+            mnuViewToolbar.Checked = Settings.Default.ToolbarVisible;
             statusBar.Visible = Settings.Default.StatusBarVisible;
-            mnuViewStatusBar.Checked = statusBar.Visible;
+            mnuViewStatusBar.Checked = Settings.Default.StatusBarVisible;
 
             //Prevent auto-generated columns!
             grid.AutoGenerateColumns = false;

@@ -15,6 +15,17 @@ namespace RpsBrowser.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono writes a setting that still holds its default as an empty value, which the next
+        /// start reads back; each setting is given its value before saving.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in Properties)
+                this[property.Name] = this[property.Name];
+            base.Save();
+        }
+
         [UserScopedSetting]
         [DefaultSettingValue("True")]
         public bool StartMaximized
