@@ -97,7 +97,7 @@ namespace RpsBrowser.Controls
                     if (aType != typeof(DateTime))
                         return Convert.ChangeType(number / (decimal)Math.Pow(10, aField.Precision), aType);
                     string format = aField.DataTypeSubclass == RpsFieldSubclass.Time ? "HHmmss" : "yyyyMMdd";
-                    DateTime.TryParseExact(number.ToString(new string('0', format.Length)), format, CultureInfo.InvariantCulture, DateTimeStyles.None, out moment);
+                    DateTime.TryParseExact(number.ToString(new string('0', format.Length)), format, CultureInfo.InvariantCulture, DateTimeStyles.NoCurrentDateDefault, out moment);
                     return moment;
                 default:
                     long binary = new IntegerDesc(aRecord, offset, aField.Size).Value;

@@ -1,0 +1,97 @@
+using System;
+using System.IO;
+using System.Reflection;
+using CodeGen.RepositoryAPI;
+using RpsBrowser.Forms;
+using RpsBrowser.Profiles;
+using Xunit;
+
+// The tests share the process's logical names, settings and profile folder.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace RpsBrowser.Tests
+{
+    /// <summary>
+    /// Helpers for every job's tests: a private ApplicationData folder, the sample
+    /// repository opened the way MainForm opens it, and reflection into the forms' private parts.
+    /// </summary>
+    internal static class TestSupport
+    {
+        public static readonly string Home = Path.Combine(Path.GetTempPath(), "rpsbrowser-tests-" + Guid.NewGuid().ToString("N"));
+
+        static TestSupport()
+        {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, "config"));
+        }
+
+        /// <summary>stubs/sample, found from the test assembly upwards.</summary>
+        public static string Sample
+        {
+            get
+            {
+                DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!Directory.Exists(Path.Combine(dir.FullName, "stubs", "sample")))
+                    dir = dir.Parent;
+                return Path.Combine(dir.FullName, "stubs", "sample");
+            }
+        }
+
+        public static Profile SampleProfile(string aName)
+        {
+            Profile profile = new Profile();
+            profile.Name = aName;
+            profile.RpsMainFile = Path.Combine(Sample, "rpsmain.ism");
+            profile.RpsTextFile = Path.Combine(Sample, "rpstext.ism");
+            profile.Logicals.Add(new Profile.Logical("DAT", Sample));
+            return profile;
+        }
+
+        /// <summary>A ProfileManager over an empty profile folder.</summary>
+        public static ProfileManager EmptyProfileManager()
+        {
+            ProfileManager manager = new ProfileManager();
+            foreach (string file in Directory.GetFiles(manager.ProfileFolder.Replace('\\', '/'), "*.profile"))
+                File.Delete(file);
+            return new ProfileManager();
+        }
+
+        /// <summary>As MainForm.switchProfile: the profile activated, then the repository opened.</summary>
+        public static Repository OpenSample()
+        {
+            ProfileManager manager = EmptyProfileManager();
+            manager.Profiles.Add(SampleProfile("Sample"));
+            Assert.True(manager.ActivateProfile("Sample"));
+            return new Repository();
+        }
+
+        public static RpsStructure Structure(Repository aRepository, string aName)
+        {
+            foreach (RpsStructure structure in aRepository.Structures.GetEnumerator())
+                if (structure.Name == aName)
+                    return structure;
+            throw new ArgumentException(aName);
+        }
+
+        public static T Get<T>(object aObject, string aField)
+        {
+            return (T)aObject.GetType().GetField(aField, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(aObject);
+        }
+
+        public static object Call(object aObject, string aMethod, params object[] aArguments)
+        {
+            return aObject.GetType().GetMethod(aMethod, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(aObject, aArguments);
+        }
+
+        /// <summary>RpsBrowser's internal Settings.Default.</summary>
+        public static object Settings()
+        {
+            return typeof(MainForm).Assembly.GetType("RpsBrowser.Properties.Settings").GetProperty("Default").GetValue(null);
+        }
+
+        public static void WriteSetting(string aName, object aValue)
+        {
+            object settings = Settings();
+            settings.GetType().GetProperty(aName).SetValue(settings, aValue);
+        }
+    }
+}
