@@ -46,7 +46,9 @@ namespace RpsBrowser.Forms
             catch (ApplicationException failed)
             {
                 MessageBox.Show(failed.Message);
-                Close();
+                // Mono fails on a form closed in Load before Application.Run has shown it, so the
+                // close waits for the message loop; likewise below.
+                BeginInvoke(new MethodInvoker(Close));
                 return;
             }
 
@@ -59,7 +61,7 @@ namespace RpsBrowser.Forms
                     mProfileManager.ShowProfileManager();
                 else
                 {
-                    Close();
+                    BeginInvoke(new MethodInvoker(Close));
                     return;
                 }
             }
