@@ -58,6 +58,21 @@ namespace RpsBrowser.Tests
         }
 
         [Fact]
+        public void FieldList_ShowsAFieldTypeWithNoMappingByName()
+        {
+            using (Repository repository = TestSupport.OpenSample())
+            using (Form host = new Form())
+            {
+                FieldListControl list = new FieldListControl(repository.Structures[2].Fields);
+                host.Controls.Add(list);
+                host.Show();
+                Application.DoEvents();
+                DataGridView fieldsGrid = TestSupport.Get<DataGridView>(list, "fieldsGrid");
+                Assert.Equal(new object[] { "DateTime", "User-defined" }, fieldsGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].FormattedValue));
+            }
+        }
+
+        [Fact]
         public void ClassFactory_MapsEachFieldTypeToItsDotNetType_AndRefusesUnsupportedOnes()
         {
             using (Repository repository = TestSupport.OpenSample())
