@@ -1,4 +1,4 @@
-// Stand-in for the Synergy DBL runtime (assembly synrnt, namespace Synergex.SynergyDE), which no
+// Stand-in for the runtime that the files import (assembly synrnt, namespace Synergex.SynergyDE), which no
 // registry serves: only the members that the project calls. A descriptor is a typed view over
 // bytes at an address plus an offset; an alpha one holds text, a decimal one ASCII digits (a
 // negative value keeps its sign in the last digit, '0'..'9' becoming 'p'..'y'), an integer one
