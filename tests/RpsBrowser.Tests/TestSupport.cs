@@ -64,14 +64,6 @@ namespace RpsBrowser.Tests
             return new Repository();
         }
 
-        public static RpsStructure Structure(Repository aRepository, string aName)
-        {
-            foreach (RpsStructure structure in aRepository.Structures.GetEnumerator())
-                if (structure.Name == aName)
-                    return structure;
-            throw new ArgumentException(aName);
-        }
-
         public static T Get<T>(object aObject, string aField)
         {
             return (T)aObject.GetType().GetField(aField, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(aObject);
@@ -82,15 +74,10 @@ namespace RpsBrowser.Tests
             return aObject.GetType().GetMethod(aMethod, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(aObject, aArguments);
         }
 
-        /// <summary>RpsBrowser's internal Settings.Default.</summary>
-        public static object Settings()
-        {
-            return typeof(MainForm).Assembly.GetType("RpsBrowser.Properties.Settings").GetProperty("Default").GetValue(null);
-        }
-
+        /// <summary>Sets one of RpsBrowser's internal Settings.Default.</summary>
         public static void WriteSetting(string aName, object aValue)
         {
-            object settings = Settings();
+            object settings = typeof(MainForm).Assembly.GetType("RpsBrowser.Properties.Settings").GetProperty("Default").GetValue(null);
             settings.GetType().GetProperty(aName).SetValue(settings, aValue);
         }
     }
