@@ -1,14 +1,16 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using RpsBrowser.Controls;
 using RpsBrowser.Forms;
 using RpsBrowser.Profiles;
 using Xunit;
 
 namespace RpsBrowser.Tests
 {
-    /// <summary>Jobs 1, 5, 6, 11 and 13: the main window, its profile and structure tabs, and Tools > Options.</summary>
+    /// <summary>Jobs 1, 5, 6, 11, 12 and 13: the main window, its profile and structure tabs, Edit > Copy, Tools > Options and Help > About.</summary>
     public class MainFormTests
     {
         [Fact]
@@ -16,27 +18,34 @@ namespace RpsBrowser.Tests
         {
             ProfileManager manager = TestSupport.EmptyProfileManager();
             manager.Profiles.Add(TestSupport.SampleProfile("Sample"));
+            manager.Profiles.Add(TestSupport.SampleProfile("Other"));
             manager.SaveAllProfiles();
             TestSupport.WriteSetting("CurrentProfile", "Sample");
             TestSupport.WriteSetting("ToolbarVisible", false);
             TestSupport.WriteSetting("StatusBarVisible", true);
 
-            using (MainForm form = new MainForm())
+            MainForm form = new MainForm();
+            Assert.Equal(FormWindowState.Maximized, form.WindowState);
+            Assert.False(TestSupport.Get<ToolStripMenuItem>(form, "mnuViewToolbar").Checked);
+            Assert.True(TestSupport.Get<ToolStripMenuItem>(form, "mnuViewStatusBar").Checked);
+            TestSupport.RunShown(form, false, () =>
             {
-                Assert.Equal(FormWindowState.Maximized, form.WindowState);
-                Assert.False(TestSupport.Get<ToolStripMenuItem>(form, "mnuViewToolbar").Checked);
-                Assert.True(TestSupport.Get<ToolStripMenuItem>(form, "mnuViewStatusBar").Checked);
-                form.Show();
-                Application.DoEvents();
-
                 DataGridView grid = TestSupport.Get<DataGridView>(form, "grid");
                 TabControl tabs = TestSupport.Get<TabControl>(form, "mainTabControl");
                 ToolStripMenuItem view = TestSupport.Get<ToolStripMenuItem>(form, "mnuView");
+                ToolStripMenuItem close = TestSupport.Get<ToolStripMenuItem>(form, "mnuFileClose");
                 Assert.Equal(new[] { "CUSTOMER", "ORDER", "NOTE" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].FormattedValue));
                 Assert.Equal("ISAM", grid.Rows[1].Cells[2].FormattedValue);
 
+                // View > Toolbar after a hidden start shows the strip, its profile combo after the buttons.
+                TestSupport.Get<ToolStripMenuItem>(form, "mnuViewToolbar").PerformClick();
+                Application.DoEvents();
+                ComboBox combo = TestSupport.Get<ToolStripComboBox>(form, "cboProfile").ComboBox;
+                Assert.InRange(combo.Left, TestSupport.Get<ToolStripButton>(form, "toolStripButtonClose").Bounds.Right, int.MaxValue);
+                Assert.Equal(combo.BackColor.ToArgb(), TestSupport.OnScreen(combo).ToArgb());
+
                 grid.Rows[1].Selected = true;
-                TestSupport.Call(form, "mnuFileOpen_Click", form, EventArgs.Empty);
+                TestSupport.Get<ToolStripButton>(form, "toolStripButtonOpen").PerformClick();
                 Assert.Equal(new[] { "Structures", "ORDER" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
                 Assert.Equal("ORDER", view.DropDownItems[5].Text);
                 Assert.Equal("STRUCTURE: ORDER", TestSupport.Get<ToolStripStatusLabel>(form, "statusBarFileLabel").Text);
@@ -50,11 +59,85 @@ namespace RpsBrowser.Tests
                 view.DropDownItems[5].PerformClick();
                 Assert.Equal(1, tabs.SelectedIndex);
 
-                TestSupport.Call(form, "mnuFileClose_Click", form, EventArgs.Empty);
-                Assert.Equal(1, tabs.TabCount);
-                Assert.Equal(5, view.DropDownItems.Count);
-                form.Close();
-            }
+                // The focus in the last tab as a click puts it, that tab closed: the new last tab is selected.
+                openWithFocus(form, 0);
+                close.PerformClick();
+                Assert.Equal(new[] { "Structures", "ORDER" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
+                Assert.Equal((1, 6), (tabs.SelectedIndex, view.DropDownItems.Count));
+
+                // Another profile chosen with the focus in a structure tab: only the Structures tab is left.
+                openWithFocus(form, 0);
+                TestSupport.Get<ToolStripComboBox>(form, "cboProfile").SelectedIndex = 1;
+                Assert.Equal((1, 5, 3), (tabs.TabCount, view.DropDownItems.Count, grid.Rows.Count));
+            });
+        }
+
+        private static void openWithFocus(MainForm aForm, int aRow)
+        {
+            TabControl tabs = TestSupport.Get<TabControl>(aForm, "mainTabControl");
+            tabs.SelectedIndex = 0;
+            DataGridView grid = TestSupport.Get<DataGridView>(aForm, "grid");
+            grid.CurrentCell = grid.Rows[aRow].Cells[0];
+            TestSupport.Call(aForm, "mnuFileOpen_Click", aForm, EventArgs.Empty);
+            StructureViewControl structure = (StructureViewControl)tabs.SelectedTab.Controls[0];
+            Control fields = TestSupport.Get<Panel>(structure, "contentPanel").Controls[0];
+            TestSupport.Get<DataGridView>(fields, "fieldsGrid").Focus();
+            Application.DoEvents();
+            Assert.True(fields.ContainsFocus);
+        }
+
+        [Fact]
+        public void Toolbar_HasItsButtonsBeforeTheProfileCombo_EditCopyCopiesTheFocusedSelection()
+        {
+            ProfileManager manager = TestSupport.EmptyProfileManager();
+            manager.Profiles.Add(TestSupport.SampleProfile("Sample"));
+            manager.SaveAllProfiles();
+            TestSupport.WriteSetting("CurrentProfile", "Sample");
+            TestSupport.WriteSetting("ToolbarVisible", true);
+            MainForm form = new MainForm();
+            TestSupport.RunShown(form, false, () =>
+            {
+                ComboBox combo = TestSupport.Get<ToolStripComboBox>(form, "cboProfile").ComboBox;
+                Assert.InRange(combo.Left, TestSupport.Get<ToolStripButton>(form, "toolStripButtonClose").Bounds.Right, int.MaxValue);
+
+                ToolStripMenuItem copy = TestSupport.Get<ToolStripMenuItem>(form, "mnuEditCopy");
+                openWithFocus(form, 0);
+                StructureViewControl structure = (StructureViewControl)TestSupport.Get<TabControl>(form, "mainTabControl").SelectedTab.Controls[0];
+                TreeView tree = TestSupport.Get<TreeView>(structure, "tree");
+                Panel content = TestSupport.Get<Panel>(structure, "contentPanel");
+
+                tree.SelectedNode = tree.Nodes[3];
+                TextBox code = TestSupport.Get<TextBox>(content.Controls[0], "txtClassCode");
+                code.Focus();
+                code.Select(0, 40);
+                copy.PerformClick();
+                Assert.Equal(code.Text.Substring(0, 40), Clipboard.GetText());
+
+                tree.SelectedNode = tree.Nodes[2];
+                DataGridView data = TestSupport.Get<DataGridView>(content.Controls[0], "dataGrid");
+                data.Focus();
+                data.CurrentCell = data.Rows[1].Cells[0];
+                copy.PerformClick();
+                Assert.Equal(data.Rows[1].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue), Clipboard.GetText().Trim().Split('\t'));
+            });
+        }
+
+        [Fact]
+        public void AboutBox_ShowsTheAssemblysTitleVersionCopyrightCompanyAndDescription()
+        {
+            Assembly browser = typeof(MainForm).Assembly;
+            AboutBox about = new AboutBox();
+            TestSupport.RunShown(about, true, () =>
+            {
+                Assert.Equal(new[]
+                {
+                    browser.GetCustomAttribute<AssemblyTitleAttribute>().Title,
+                    "Version " + browser.GetName().Version,
+                    browser.GetCustomAttribute<AssemblyCopyrightAttribute>().Copyright,
+                    browser.GetCustomAttribute<AssemblyCompanyAttribute>().Company,
+                    browser.GetCustomAttribute<AssemblyDescriptionAttribute>().Description
+                }, new[] { "lblTitle", "lblVersion", "lblCopyright", "lblCompany", "txtDescription" }.Select(name => TestSupport.Get<Control>(about, name).Text));
+            });
         }
 
         [Fact]

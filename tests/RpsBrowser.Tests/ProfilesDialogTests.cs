@@ -18,32 +18,68 @@ namespace RpsBrowser.Tests
             manager.Profiles.Add(first);
             manager.Profiles.Add(second);
 
-            using (ProfilesDialog dialog = new ProfilesDialog(manager, "Second"))
+            ProfilesDialog dialog = new ProfilesDialog(manager, "Second");
+            TestSupport.RunShown(dialog, true, () =>
             {
-                dialog.Show();
-                Application.DoEvents();
                 ListBox list = TestSupport.Get<ListBox>(dialog, "lstProfiles");
                 DataGridView logicals = TestSupport.Get<DataGridView>(dialog, "gridLogicals");
-                Assert.Equal(1, list.SelectedIndex);
-                Assert.True(TestSupport.Get<Button>(dialog, "btnDeleteProfile").Enabled);
-                Assert.Equal(second.RpsTextFile, TestSupport.Get<TextBox>(dialog, "txtTextFile").Text);
-                Assert.Empty(logicals.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow));
+                try
+                {
+                    Assert.Equal(1, list.SelectedIndex);
+                    Assert.True(TestSupport.Get<Button>(dialog, "btnDeleteProfile").Enabled);
+                    Assert.Equal(second.RpsTextFile, TestSupport.Get<TextBox>(dialog, "txtTextFile").Text);
+                    Assert.Empty(logicals.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow));
 
-                list.SelectedIndex = 0;
-                Application.DoEvents();
-                Assert.Equal("DAT", logicals.Rows[0].Cells[0].Value);
-                BindingSource logicalsSource = TestSupport.Get<BindingSource>(dialog, "logicalsBindingSource");
-                Profile.Logical added = (Profile.Logical)logicalsSource.AddNew();
-                added.LogicalName = "WORK";
-                added.Value = TestSupport.Home;
-                logicalsSource.EndEdit();
-                Assert.Equal(new[] { "DAT", "WORK" }, first.Logicals.Select(l => l.LogicalName));
+                    list.SelectedIndex = 0;
+                    Application.DoEvents();
+                    Assert.Equal("DAT", logicals.Rows[0].Cells[0].Value);
+                    BindingSource logicalsSource = TestSupport.Get<BindingSource>(dialog, "logicalsBindingSource");
+                    Profile.Logical added = (Profile.Logical)logicalsSource.AddNew();
+                    added.LogicalName = "WORK";
+                    added.Value = TestSupport.Home;
+                    logicalsSource.EndEdit();
+                    Assert.Equal(new[] { "DAT", "WORK" }, first.Logicals.Select(l => l.LogicalName));
 
-                list.SelectedIndex = 1;
-                Application.DoEvents();
-                Assert.Empty(logicals.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow));
-                dialog.Close();
-            }
+                    // The new-row line made current, as a click does, then moving between profiles adds no logical.
+                    logicals.Focus();
+                    logicals.CurrentCell = logicals.Rows[logicals.NewRowIndex].Cells[0];
+                    foreach (int index in new[] { 1, 0, 1, 0 })
+                    {
+                        list.SelectedIndex = index;
+                        Application.DoEvents();
+                    }
+                    Assert.Equal((2, 0), (first.Logicals.Count, second.Logicals.Count));
+                    Assert.Equal(new object[] { "DAT", "WORK", null }, logicals.Rows.Cast<DataGridViewRow>().Select(r => r.IsNewRow ? null : r.Cells[0].Value));
+
+                    // New Profile beside the others: the new profile is the current one, shown empty.
+                    Timer answer = new Timer { Interval = 100 };
+                    answer.Tick += delegate
+                    {
+                        foreach (NewProfileDialog named in Application.OpenForms.OfType<NewProfileDialog>().ToList())
+                        {
+                            answer.Stop();
+                            TestSupport.Get<TextBox>(named, "txtProfileName").Text = "Third";
+                            TestSupport.Get<Button>(named, "btnOK").PerformClick();
+                        }
+                    };
+                    answer.Start();
+                    TestSupport.Get<Button>(dialog, "btnNewProfile").PerformClick();
+                    Application.DoEvents();
+                    Assert.Equal((2, "Third"), (list.SelectedIndex, ((Profile)TestSupport.Get<BindingSource>(dialog, "profileBindingSource").Current).Name));
+                    Assert.Equal("", TestSupport.Get<TextBox>(dialog, "txtMainFile").Text);
+                }
+                finally
+                {
+                    // A profile left invalid would make closing ask, which no one answers here.
+                    foreach (Profile profile in manager.Profiles)
+                    {
+                        profile.RpsMainFile = first.RpsMainFile;
+                        profile.RpsTextFile = first.RpsTextFile;
+                        profile.Logicals.RemoveAll(l => l.LogicalName == "");
+                    }
+                    TestSupport.Get<BindingSource>(dialog, "profileBindingSource").ResetBindings(false);
+                }
+            });
 
             Profile saved = new ProfileManager().Profiles.Single(p => p.Name == "First");
             Assert.Equal(new[] { "DAT", "WORK" }, saved.Logicals.Select(l => l.LogicalName));

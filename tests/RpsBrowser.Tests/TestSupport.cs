@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.Drawing;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
 using CodeGen.RepositoryAPI;
 using RpsBrowser.Forms;
 using RpsBrowser.Profiles;
@@ -72,6 +75,45 @@ namespace RpsBrowser.Tests
         public static object Call(object aObject, string aMethod, params object[] aArguments)
         {
             return aObject.GetType().GetMethod(aMethod, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(aObject, aArguments);
+        }
+
+        /// <summary>
+        /// Shows the form as the program does (Application.Run, or ShowDialog for a dialog), runs the
+        /// steps once it is shown, then closes it; what the steps throw fails the test.
+        /// </summary>
+        public static void RunShown(Form aForm, bool aModal, Action aSteps)
+        {
+            Exception failed = null;
+            aForm.Shown += delegate
+            {
+                try
+                {
+                    Application.DoEvents();
+                    aSteps();
+                }
+                catch (Exception ex)
+                {
+                    failed = ex;
+                }
+                aForm.Close();
+            };
+            if (aModal)
+                aForm.ShowDialog();
+            else
+                Application.Run(aForm);
+            if (failed != null)
+                ExceptionDispatchInfo.Capture(failed).Throw();
+        }
+
+        /// <summary>The colour that the screen shows at the middle of a control, as a person sees it.</summary>
+        public static Color OnScreen(Control aControl)
+        {
+            using (Bitmap pixel = new Bitmap(1, 1))
+            {
+                using (Graphics graphics = Graphics.FromImage(pixel))
+                    graphics.CopyFromScreen(aControl.PointToScreen(new Point(aControl.Width / 2, aControl.Height / 2)), Point.Empty, pixel.Size);
+                return pixel.GetPixel(0, 0);
+            }
         }
 
         /// <summary>Sets one of RpsBrowser's internal Settings.Default.</summary>

@@ -176,6 +176,7 @@ namespace RpsBrowser.Forms
             this.mnuEditCut.ShortcutKeys = Keys.Control | Keys.X;
             this.mnuEditCut.Size = new Size(144, 22);
             this.mnuEditCut.Text = "Cu&t";
+            this.mnuEditCut.Click += new EventHandler(this.mnuEditCut_Click);
             // 
             // mnuEditCopy
             // 
@@ -183,6 +184,7 @@ namespace RpsBrowser.Forms
             this.mnuEditCopy.ShortcutKeys = Keys.Control | Keys.C;
             this.mnuEditCopy.Size = new Size(144, 22);
             this.mnuEditCopy.Text = "&Copy";
+            this.mnuEditCopy.Click += new EventHandler(this.mnuEditCopy_Click);
             // 
             // mnuEditPaste
             // 
@@ -190,6 +192,7 @@ namespace RpsBrowser.Forms
             this.mnuEditPaste.ShortcutKeys = Keys.Control | Keys.V;
             this.mnuEditPaste.Size = new Size(144, 22);
             this.mnuEditPaste.Text = "&Paste";
+            this.mnuEditPaste.Click += new EventHandler(this.mnuEditPaste_Click);
             // 
             // toolStripMenuItem4
             // 

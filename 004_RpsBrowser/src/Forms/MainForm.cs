@@ -85,6 +85,9 @@ namespace RpsBrowser.Forms
             // Selecting the current profile in the combo raises cboProfile_SelectedIndexChanged,
             // which loads the repository. CurrentProfile must therefore be valid before this call.
             this.loadProfilesCombo();
+            // For Mono: the combo's control is placed over the buttons until the strip is laid out
+            // again.
+            toolStrip1.PerformLayout();
         }
 
         private void loadProfilesCombo()
@@ -228,7 +231,10 @@ namespace RpsBrowser.Forms
                 }
             }
 
-            mainTabControl.TabPages.Remove(mainTabControl.SelectedTab);
+            // For Mono: removing the selected tab reads its old index while moving the focus out of
+            // it, so the tab before it is selected first.
+            mainTabControl.SelectedIndex = saveIdx - 1;
+            mainTabControl.TabPages.RemoveAt(saveIdx);
 
             // After removal, the same index points at the tab that followed the closed one. If the
             // last tab was closed, the new last tab is selected instead. For example, with tabs
@@ -256,12 +262,54 @@ namespace RpsBrowser.Forms
         {
             mnuViewToolbar.Checked = ! mnuViewToolbar.Checked;
             toolStrip1.Visible = mnuViewToolbar.Checked;
+            // For Mono: a strip hidden at the start leaves its panel unshown until the panel is
+            // hidden and shown again.
+            toolBarContainer.TopToolStripPanelVisible = false;
+            toolBarContainer.TopToolStripPanelVisible = true;
         }
 
         private void mnuViewStatusBar_Click(Object sender, EventArgs e)
         {
             mnuViewStatusBar.Checked = ! mnuViewStatusBar.Checked;
             statusBar.Visible = mnuViewStatusBar.Checked;
+        }
+
+        private void mnuEditCut_Click(Object sender, EventArgs e)
+        {
+            TextBoxBase box = focusedControl() as TextBoxBase;
+            if (box != null)
+                box.Cut();
+        }
+
+        private void mnuEditCopy_Click(Object sender, EventArgs e)
+        {
+            Control focused = focusedControl();
+            if (focused is TextBoxBase)
+                ((TextBoxBase)focused).Copy();
+            else if (focused is DataGridView)
+            {
+                // A grid copies its selected cells; with none selected there is nothing to copy.
+                DataObject content = ((DataGridView)focused).GetClipboardContent();
+                if (content != null)
+                    Clipboard.SetDataObject(content);
+            }
+        }
+
+        private void mnuEditPaste_Click(Object sender, EventArgs e)
+        {
+            TextBoxBase box = focusedControl() as TextBoxBase;
+            if (box != null)
+                box.Paste();
+        }
+
+        private Control focusedControl()
+        {
+            // The form's active control may be a user control, whose own active control holds the
+            // focus.
+            Control focused = ActiveControl;
+            while (focused is ContainerControl && ((ContainerControl)focused).ActiveControl != null)
+                focused = ((ContainerControl)focused).ActiveControl;
+            return focused;
         }
 
         private void mnuEditProfiles_Click(Object sender, EventArgs e)
@@ -299,6 +347,8 @@ namespace RpsBrowser.Forms
             // together.
             if (mainTabControl.TabPages.Count > 1)
             {
+                // For Mono, as in mnuFileClose_Click: no selected tab is removed.
+                mainTabControl.SelectedIndex = 0;
                 for (int ix = mainTabControl.TabPages.Count - 1; ix >= 1; ix--)
                     mainTabControl.TabPages.RemoveAt(ix);
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Synergex.SynergyDE;
@@ -69,7 +70,19 @@ namespace RpsBrowser.Profiles
 			{
 				// Mono drops the logicals' DataMember while there is no profile, and a grid that
 				// stays bound keeps a row position past the end of a shorter list: rebind both.
+				// Mono's grid also keeps the blank logicals that entering its new-row line adds, and
+				// adds more on rebinding while one is pending: that one is cancelled, those never
+				// typed into are dropped from the profile being left, and the grid is told that no
+				// new row is being edited, or it shows no new-row line but the last logical as one.
+				logicalsBindingSource.CancelEdit();
 				gridLogicals.DataSource = null;
+				typeof(DataGridView).GetField("new_row_editing", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(gridLogicals, false);
+				for (int ix = logicalsBindingSource.Count - 1; ix >= 0; ix--)
+				{
+					Profile.Logical logical = (Profile.Logical)logicalsBindingSource[ix];
+					if (string.IsNullOrEmpty(logical.LogicalName) && string.IsNullOrEmpty(logical.Value))
+						logicalsBindingSource.RemoveAt(ix);
+				}
 				profileBindingSource.DataSource = profileManagerBindingSource.Current;
 				logicalsBindingSource.DataMember = "Logicals";
 				gridLogicals.DataSource = logicalsBindingSource;
@@ -87,6 +100,8 @@ namespace RpsBrowser.Profiles
 				// detail fields pick up the name set afterwards.
 				Profile newProfile = (Profile)profileManagerBindingSource.AddNew();
 				newProfile.Name = npd.ProfileName;
+				// Mono's AddNew leaves the current profile as it was, so the new one is made current.
+				profileManagerBindingSource.Position = profileManagerBindingSource.IndexOf(newProfile);
 				profileManagerBindingSource.ResetCurrentItem();
 				// Mono raises no CurrentChanged when the first profile is added, so the detail
 				// source is pointed at the new profile here.
