@@ -33,15 +33,19 @@ namespace RpsBrowser.Tests
                     list.SelectedIndex = 0;
                     Application.DoEvents();
                     Assert.Equal("DAT", logicals.Rows[0].Cells[0].Value);
-                    BindingSource logicalsSource = TestSupport.Get<BindingSource>(dialog, "logicalsBindingSource");
-                    Profile.Logical added = (Profile.Logical)logicalsSource.AddNew();
-                    added.LogicalName = "WORK";
-                    added.Value = TestSupport.Home;
-                    logicalsSource.EndEdit();
-                    Assert.Equal(new[] { "DAT", "WORK" }, first.Logicals.Select(l => l.LogicalName));
-
-                    // The new-row line made current, as a click does, then moving between profiles adds no logical.
+                    // A logical typed into the new-row line after a click, Tab between its cells.
                     logicals.Focus();
+                    logicals.CurrentCell = logicals.Rows[logicals.NewRowIndex].Cells[0];
+                    Application.DoEvents();
+                    logicals.BeginEdit(true);
+                    logicals.EditingControl.Text = "WORK";
+                    logicals.CurrentCell = logicals.CurrentRow.Cells[1];
+                    logicals.BeginEdit(true);
+                    logicals.EditingControl.Text = TestSupport.Home;
+                    logicals.EndEdit();
+                    Assert.Contains(first.Logicals, l => l.LogicalName == "WORK" && l.Value == TestSupport.Home);
+
+                    // The new-row line made current again, then moving between profiles adds no logical.
                     logicals.CurrentCell = logicals.Rows[logicals.NewRowIndex].Cells[0];
                     foreach (int index in new[] { 1, 0, 1, 0 })
                     {

@@ -203,6 +203,7 @@ namespace RpsBrowser.Profiles
 			this.gridLogicals.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
 			this.gridLogicals.Size = new System.Drawing.Size(549, 177);
 			this.gridLogicals.TabIndex = 1;
+			this.gridLogicals.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.gridLogicals_UserAddedRow);
 			// 
 			// logicalNameDataGridViewTextBoxColumn
 			// 

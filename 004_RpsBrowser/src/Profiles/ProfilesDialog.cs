@@ -71,10 +71,9 @@ namespace RpsBrowser.Profiles
 				// Mono drops the logicals' DataMember while there is no profile, and a grid that
 				// stays bound keeps a row position past the end of a shorter list: rebind both.
 				// Mono's grid also keeps the blank logicals that entering its new-row line adds, and
-				// adds more on rebinding while one is pending: that one is cancelled, those never
-				// typed into are dropped from the profile being left, and the grid is told that no
-				// new row is being edited, or it shows no new-row line but the last logical as one.
-				logicalsBindingSource.CancelEdit();
+				// stays as if editing a new row, adding more on rebinding and showing the last logical
+				// as the new-row line: it is told that no new row is being edited, and the logicals
+				// never typed into are dropped from the profile being left.
 				gridLogicals.DataSource = null;
 				typeof(DataGridView).GetField("new_row_editing", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(gridLogicals, false);
 				for (int ix = logicalsBindingSource.Count - 1; ix >= 0; ix--)
@@ -89,6 +88,14 @@ namespace RpsBrowser.Profiles
 			}
 			else
 				profileBindingSource.Clear();
+		}
+
+		private void gridLogicals_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+		{
+			// For Mono: its grid adds the logical but goes on editing the new-row line below it,
+			// which ends the program once that edit ends; the edit is moved to the added row.
+			int column = gridLogicals.CurrentCell.ColumnIndex;
+			BeginInvoke(new MethodInvoker(() => gridLogicals.CurrentCell = gridLogicals.Rows[gridLogicals.NewRowIndex - 1].Cells[column]));
 		}
 
 		private void btnNewProfile_Click(object sender, EventArgs e)
