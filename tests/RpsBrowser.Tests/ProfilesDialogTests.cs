@@ -33,41 +33,28 @@ namespace RpsBrowser.Tests
                     list.SelectedIndex = 0;
                     Application.DoEvents();
                     Assert.Equal("DAT", logicals.Rows[0].Cells[0].Value);
-                    // A logical typed into the new-row line after a click, Tab between its cells.
+                    // One click into the new-row line, then a name, Tab, a value and Enter add that one
+                    // logical, also when the click comes from a logical above the last.
                     logicals.Focus();
-                    logicals.CurrentCell = logicals.Rows[logicals.NewRowIndex].Cells[0];
-                    Application.DoEvents();
-                    logicals.BeginEdit(true);
-                    logicals.EditingControl.Text = "WORK";
-                    logicals.CurrentCell = logicals.CurrentRow.Cells[1];
-                    logicals.BeginEdit(true);
-                    logicals.EditingControl.Text = TestSupport.Home;
-                    logicals.EndEdit();
-                    Assert.Contains(first.Logicals, l => l.LogicalName == "WORK" && l.Value == TestSupport.Home);
+                    TestSupport.Click(logicals, 0, logicals.NewRowIndex);
+                    TestSupport.Type(dialog, "WORK\tHOME\r");
+                    TestSupport.Click(logicals, 0, 0);
+                    TestSupport.Click(logicals, 0, logicals.NewRowIndex);
+                    TestSupport.Type(dialog, "TEMP\tHERE\r");
+                    Assert.Equal(new[] { "DAT", "WORK", "TEMP" }, first.Logicals.Select(l => l.LogicalName));
+                    Assert.Equal("HOME", first.Logicals[1].Value);
 
-                    // The new-row line made current again, then moving between profiles adds no logical.
-                    logicals.CurrentCell = logicals.Rows[logicals.NewRowIndex].Cells[0];
+                    // With the new-row line current, moving between profiles adds no logical.
                     foreach (int index in new[] { 1, 0, 1, 0 })
                     {
                         list.SelectedIndex = index;
                         Application.DoEvents();
                     }
-                    Assert.Equal((2, 0), (first.Logicals.Count, second.Logicals.Count));
-                    Assert.Equal(new object[] { "DAT", "WORK", null }, logicals.Rows.Cast<DataGridViewRow>().Select(r => r.IsNewRow ? null : r.Cells[0].Value));
+                    Assert.Equal((3, 0), (first.Logicals.Count, second.Logicals.Count));
+                    Assert.Equal(new object[] { "DAT", "WORK", "TEMP", null }, logicals.Rows.Cast<DataGridViewRow>().Select(r => r.IsNewRow ? null : r.Cells[0].Value));
 
                     // New Profile beside the others: the new profile is the current one, shown empty.
-                    Timer answer = new Timer { Interval = 100 };
-                    answer.Tick += delegate
-                    {
-                        foreach (NewProfileDialog named in Application.OpenForms.OfType<NewProfileDialog>().ToList())
-                        {
-                            answer.Stop();
-                            TestSupport.Get<TextBox>(named, "txtProfileName").Text = "Third";
-                            TestSupport.Get<Button>(named, "btnOK").PerformClick();
-                        }
-                    };
-                    answer.Start();
-                    TestSupport.Get<Button>(dialog, "btnNewProfile").PerformClick();
+                    NewProfile(dialog, "Third");
                     Application.DoEvents();
                     Assert.Equal((2, "Third"), (list.SelectedIndex, ((Profile)TestSupport.Get<BindingSource>(dialog, "profileBindingSource").Current).Name));
                     Assert.Equal("", TestSupport.Get<TextBox>(dialog, "txtMainFile").Text);
@@ -86,7 +73,49 @@ namespace RpsBrowser.Tests
             });
 
             Profile saved = new ProfileManager().Profiles.Single(p => p.Name == "First");
-            Assert.Equal(new[] { "DAT", "WORK" }, saved.Logicals.Select(l => l.LogicalName));
+            Assert.Equal(new[] { "DAT", "WORK", "TEMP" }, saved.Logicals.Select(l => l.LogicalName));
+        }
+
+        [Fact]
+        public void ProfilesDialog_TypedBeforeAnyProfile_NewProfileStartsWithoutLogicals()
+        {
+            ProfileManager manager = TestSupport.EmptyProfileManager();
+            ProfilesDialog dialog = new ProfilesDialog(manager);
+            TestSupport.RunShown(dialog, true, () =>
+            {
+                DataGridView logicals = TestSupport.Get<DataGridView>(dialog, "gridLogicals");
+                try
+                {
+                    logicals.Focus();
+                    TestSupport.Click(logicals, 0, logicals.NewRowIndex);
+                    TestSupport.Type(dialog, "X\r");
+                    NewProfile(dialog, "First");
+                    Assert.Empty(manager.Profiles.Single().Logicals);
+                }
+                finally
+                {
+                    // A profile left invalid would make closing ask, which no one answers here.
+                    manager.Profiles.Clear();
+                }
+            });
+        }
+
+        /// <summary>New Profile clicked, and the name asked for given.</summary>
+        private static void NewProfile(ProfilesDialog aDialog, string aName)
+        {
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += delegate
+            {
+                foreach (NewProfileDialog named in Application.OpenForms.OfType<NewProfileDialog>().ToList())
+                {
+                    answer.Stop();
+                    TestSupport.Get<TextBox>(named, "txtProfileName").Text = aName;
+                    TestSupport.Get<Button>(named, "btnOK").PerformClick();
+                }
+            };
+            answer.Start();
+            TestSupport.Get<Button>(aDialog, "btnNewProfile").PerformClick();
+            Application.DoEvents();
         }
     }
 }

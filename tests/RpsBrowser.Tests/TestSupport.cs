@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Drawing;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -103,6 +104,42 @@ namespace RpsBrowser.Tests
                 Application.Run(aForm);
             if (failed != null)
                 ExceptionDispatchInfo.Capture(failed).Throw();
+        }
+
+        /// <summary>A left click in the middle of a grid's cell, handed to the grid as a mouse click is.</summary>
+        public static void Click(DataGridView aGrid, int aColumn, int aRow)
+        {
+            Rectangle cell = aGrid.GetCellDisplayRectangle(aColumn, aRow, false);
+            IntPtr point = (IntPtr)((cell.Y + cell.Height / 2) << 16 | (cell.X + cell.Width / 2));
+            Call(aGrid, "WndProc", Message.Create(aGrid.Handle, 0x0201, (IntPtr)1, point));
+            Call(aGrid, "WndProc", Message.Create(aGrid.Handle, 0x0202, IntPtr.Zero, point));
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Types at the focused control as the message loop hands a keyboard on: each key down is
+        /// preprocessed, and only one that is not used up is dispatched and followed by its character.
+        /// </summary>
+        public static void Type(Control aForm, string aText)
+        {
+            foreach (char c in aText)
+            {
+                Control target = Focused(aForm);
+                Keys key = c == '\t' ? Keys.Tab : c == '\r' ? Keys.Enter : (Keys)char.ToUpper(c);
+                foreach (Message typed in new[] { Message.Create(target.Handle, 0x0100, (IntPtr)key, IntPtr.Zero), Message.Create(target.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) })
+                {
+                    Message message = typed;
+                    if (target.PreProcessControlMessage(ref message) == PreProcessControlState.MessageProcessed)
+                        break;
+                    Call(target, "WndProc", message);
+                }
+                Application.DoEvents();
+            }
+        }
+
+        private static Control Focused(Control aControl)
+        {
+            return aControl.Focused ? aControl : aControl.Controls.Cast<Control>().Select(Focused).FirstOrDefault(c => c != null);
         }
 
         /// <summary>The colour that the screen shows at the middle of a control, as a person sees it.</summary>

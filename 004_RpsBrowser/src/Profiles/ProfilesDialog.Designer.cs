@@ -203,7 +203,8 @@ namespace RpsBrowser.Profiles
 			this.gridLogicals.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
 			this.gridLogicals.Size = new System.Drawing.Size(549, 177);
 			this.gridLogicals.TabIndex = 1;
-			this.gridLogicals.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.gridLogicals_UserAddedRow);
+			this.gridLogicals.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.gridLogicals_CellBeginEdit);
+			this.gridLogicals.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridLogicals_CellEnter);
 			// 
 			// logicalNameDataGridViewTextBoxColumn
 			// 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -14,6 +15,8 @@ namespace RpsBrowser.Profiles
 		private string mDefaultProfile = null;
 		private bool creatingProfile = false;
 		private bool creatingLogical = false;
+		// For Mono: its grid's flag for a new row being edited, which no other runtime has.
+		private static readonly FieldInfo newRowEditing = typeof(DataGridView).GetField("new_row_editing", BindingFlags.Instance | BindingFlags.NonPublic);
 
 		#region Constructors
 
@@ -70,16 +73,16 @@ namespace RpsBrowser.Profiles
 			{
 				// Mono drops the logicals' DataMember while there is no profile, and a grid that
 				// stays bound keeps a row position past the end of a shorter list: rebind both.
-				// Mono's grid also keeps the blank logicals that entering its new-row line adds, and
-				// stays as if editing a new row, adding more on rebinding and showing the last logical
-				// as the new-row line: it is told that no new row is being edited, and the logicals
-				// never typed into are dropped from the profile being left.
+				// Mono's grid is told that no new row is being edited, or it shows no new-row line, and
+				// it keeps a logical whose edit was cancelled: the logicals left without name and value
+				// are dropped from the profile being left.
 				gridLogicals.DataSource = null;
-				typeof(DataGridView).GetField("new_row_editing", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(gridLogicals, false);
+				newRowEditing?.SetValue(gridLogicals, false);
 				for (int ix = logicalsBindingSource.Count - 1; ix >= 0; ix--)
 				{
-					Profile.Logical logical = (Profile.Logical)logicalsBindingSource[ix];
-					if (string.IsNullOrEmpty(logical.LogicalName) && string.IsNullOrEmpty(logical.Value))
+					// Rows typed while no profile was selected are no logicals, and the rebinding drops them.
+					Profile.Logical logical = logicalsBindingSource[ix] as Profile.Logical;
+					if (logical != null && string.IsNullOrEmpty(logical.LogicalName) && string.IsNullOrEmpty(logical.Value))
 						logicalsBindingSource.RemoveAt(ix);
 				}
 				profileBindingSource.DataSource = profileManagerBindingSource.Current;
@@ -90,12 +93,28 @@ namespace RpsBrowser.Profiles
 				profileBindingSource.Clear();
 		}
 
-		private void gridLogicals_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+		private void gridLogicals_CellEnter(object sender, DataGridViewCellEventArgs e)
 		{
-			// For Mono: its grid adds the logical but goes on editing the new-row line below it,
-			// which ends the program once that edit ends; the edit is moved to the added row.
-			int column = gridLogicals.CurrentCell.ColumnIndex;
-			BeginInvoke(new MethodInvoker(() => gridLogicals.CurrentCell = gridLogicals.Rows[gridLogicals.NewRowIndex - 1].Cells[column]));
+			// For Mono: its grid adds a logical as soon as its new-row line is entered, twice over as
+			// it removes that line, so it is told that the line is already being edited; the logical
+			// is added once the user starts typing there. On its way to the line it makes the last
+			// logical current, and the line is made current again.
+			bool newRow = newRowEditing != null && e.RowIndex >= logicalsBindingSource.Count;
+			newRowEditing?.SetValue(gridLogicals, newRow);
+			if (newRow && gridLogicals.CurrentCellAddress.Y != e.RowIndex)
+				BeginInvoke(new MethodInvoker(() => gridLogicals.CurrentCell = gridLogicals.Rows[gridLogicals.NewRowIndex].Cells[e.ColumnIndex]));
+		}
+
+		private void gridLogicals_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+		{
+			// For Mono: an edit begun on the new-row line, which no logical stands behind, is moved
+			// to a logical added for it; the add is ended at once, or the grid would cancel it later.
+			if (newRowEditing == null || e.RowIndex < logicalsBindingSource.Count)
+				return;
+			e.Cancel = true;
+			((ICancelAddNew)logicalsBindingSource).EndNew(logicalsBindingSource.IndexOf(logicalsBindingSource.AddNew()));
+			gridLogicals.CurrentCell = gridLogicals.Rows[e.RowIndex].Cells[e.ColumnIndex];
+			gridLogicals.BeginEdit(true);
 		}
 
 		private void btnNewProfile_Click(object sender, EventArgs e)
