@@ -55,7 +55,6 @@ namespace RpsBrowser.Tests
 
                     // New Profile beside the others: the new profile is the current one, shown empty.
                     NewProfile(dialog, "Third");
-                    Application.DoEvents();
                     Assert.Equal((2, "Third"), (list.SelectedIndex, ((Profile)TestSupport.Get<BindingSource>(dialog, "profileBindingSource").Current).Name));
                     Assert.Equal("", TestSupport.Get<TextBox>(dialog, "txtMainFile").Text);
                 }
