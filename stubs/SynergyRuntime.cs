@@ -92,7 +92,7 @@ namespace Synergex.SynergyDE
             Precision = precision;
         }
 
-        public static DecimalDesc CreateRelative(int offset, int length) => new DecimalDesc(0, offset, length);
+        public static DecimalDesc CreateRelative(int offset, int length) => new DecimalDesc((nint)0, offset, length);
 
         /// <summary>The digits as a number; blanks read as zero, and only the low digits that fit are kept.</summary>
         public long Value

@@ -385,7 +385,7 @@ public unsafe void InitDescr(nint ptr, int offs)
 this.RecordView = new AlphaDesc(ptr, offs, 355);
 // Fifteen one-byte integers from offset 340 to 354. The last byte is 354, which ends the 355-byte
 // record, so changing the count or width would run past the buffer.
-this.fi_flags = new Synergex.SynergyDE.ArrayDesc(IntegerDesc.CreateRelative(340, 1), ptr, 340, 15);
+this.fi_flags = new Synergex.SynergyDE.ArrayDesc(IntegerDesc.CreateRelative(340, 1), ptr, 340+offs, 15);
 this.fi_noterm = new DecimalDesc(ptr,255+offs, 1);
 // Five digits at 92 to 96. fi_prec follows at 97 to 98, and the dimension array starts at 99.
 this.fi_size = new DecimalDesc(ptr,92+offs, 5);
@@ -494,7 +494,7 @@ this.fi_changemeth = new DecimalDesc(ptr,330+offs, 2);
 this.fi_viewlen = new DecimalDesc(ptr,222+offs, 5);
 // Four three-digit decimals from offset 99 to 110. The next field, fi_ndsize, starts at 111, so
 // the array fills that gap exactly: 99 + 4 × 3 = 111.
-this.fi_dim = new Synergex.SynergyDE.ArrayDesc(DecimalDesc.CreateRelative(99, 3), ptr, 99, 4);
+this.fi_dim = new Synergex.SynergyDE.ArrayDesc(DecimalDesc.CreateRelative(99, 3), ptr, 99+offs, 4);
 this.fi_view = new DecimalDesc(ptr,193+offs, 1);
 this.fi_echochr = new AlphaDesc(ptr,238+offs, 1);
 this.fi_prmptfont = new DecimalDesc(ptr,206+offs, 2);

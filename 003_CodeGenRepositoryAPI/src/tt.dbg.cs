@@ -357,8 +357,8 @@ namespace CodeGen.RepositoryAPI
 			ti_inpcol = new DecimalDesc(ptr,149 + offs,3);
 			ti_inplen = new DecimalDesc(ptr,219 + offs,5);
 			// Fifteen one-byte integers starting at 302 run to byte 316, the last byte of the
-			// 317-byte record (302 + 15 = 317). This call passes 302 without adding offs.
-			ti_flags = new ArrayDesc(IntegerDesc.CreateRelative(302,1),ptr,302,15);
+			// 317-byte record (302 + 15 = 317).
+			ti_flags = new ArrayDesc(IntegerDesc.CreateRelative(302,1),ptr,302 + offs,15);
 			ti_noterm = new DecimalDesc(ptr,217 + offs,1);
 			ti_size = new DecimalDesc(ptr,54 + offs,5);
 			ti_leavemeth = new DecimalDesc(ptr,286 + offs,2);
@@ -437,9 +437,8 @@ namespace CodeGen.RepositoryAPI
 			ti_changemeth = new DecimalDesc(ptr,292 + offs,2);
 			ti_viewlen = new DecimalDesc(ptr,184 + offs,5);
 			// Four three-digit elements starting at 61 cover bytes 61 to 72 (61 + 4 * 3 = 73),
-			// ending just before ti_ndsize at 73. Like ti_flags, this call passes 61 without
-			// adding offs.
-			Dimensions = new ArrayDesc(DecimalDesc.CreateRelative(61,3),ptr,61,4);
+			// ending just before ti_ndsize at 73.
+			Dimensions = new ArrayDesc(DecimalDesc.CreateRelative(61,3),ptr,61 + offs,4);
 			ti_view = new DecimalDesc(ptr,155 + offs,1);
 			ti_echochr = new AlphaDesc(ptr,200 + offs,1);
 			ti_prmptfont = new DecimalDesc(ptr,168 + offs,2);

@@ -18,7 +18,13 @@ namespace RpsBrowser.Tests
         {
             ProfileManager manager = TestSupport.EmptyProfileManager();
             manager.Profiles.Add(TestSupport.SampleProfile("Sample"));
-            manager.Profiles.Add(TestSupport.SampleProfile("Other"));
+            // The other profile's repository has no structures.
+            Profile other = TestSupport.SampleProfile("Other");
+            other.RpsMainFile = Path.Combine(TestSupport.Home, "rpsmain.ism");
+            other.RpsTextFile = Path.Combine(TestSupport.Home, "rpstext.ism");
+            File.WriteAllText(other.RpsMainFile, "");
+            File.WriteAllText(other.RpsTextFile, "");
+            manager.Profiles.Add(other);
             manager.SaveAllProfiles();
             TestSupport.WriteSetting("CurrentProfile", "Sample");
             TestSupport.WriteSetting("ToolbarVisible", false);
@@ -65,10 +71,13 @@ namespace RpsBrowser.Tests
                 Assert.Equal(new[] { "Structures", "ORDER" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
                 Assert.Equal((1, 6), (tabs.SelectedIndex, view.DropDownItems.Count));
 
-                // Another profile chosen with the focus in a structure tab: only the Structures tab is left.
+                // Another profile chosen with the focus in a structure tab: only the Structures tab is left,
+                // listing no structure, and File > Open Structure then opens none.
                 openWithFocus(form, 0);
                 TestSupport.Get<ToolStripComboBox>(form, "cboProfile").SelectedIndex = 1;
-                Assert.Equal((1, 5, 3), (tabs.TabCount, view.DropDownItems.Count, grid.Rows.Count));
+                Assert.Equal((1, 5, 0), (tabs.TabCount, view.DropDownItems.Count, grid.Rows.Count));
+                TestSupport.Get<ToolStripMenuItem>(form, "mnuFileOpen").PerformClick();
+                Assert.Equal(1, tabs.TabCount);
             });
         }
 

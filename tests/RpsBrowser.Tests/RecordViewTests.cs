@@ -41,6 +41,25 @@ namespace RpsBrowser.Tests
         }
 
         [Fact]
+        public unsafe void InitDescr_PutsTheArraysAtTheOffsetWithTheOtherFields()
+        {
+            byte* block = stackalloc byte[10 + 355];
+            FieldInfoRecord info = new FieldInfoRecord();
+            info.InitDescr((nint)block, 10);
+            info.RecordView.Value = "";
+            info.fi_flags[1].Value = 'F';
+            info.fi_dim[2].Value = 123;
+            Assert.Equal(("F", "123"), (info.RecordView.Value.Substring(340, 1), info.RecordView.Value.Substring(102, 3)));
+
+            TInfo tinfo = new TInfo();
+            tinfo.InitDescr((nint)block, 10);
+            tinfo.Record.Value = "";
+            tinfo.ti_flags[15].Value = 'T';
+            tinfo.Dimensions[1].Value = 45;
+            Assert.Equal(("T", "045"), (tinfo.Record.Value.Substring(316, 1), tinfo.Record.Value.Substring(61, 3)));
+        }
+
+        [Fact]
         public void SharedBytes_AreSeenThroughEveryFieldOverThem()
         {
             di storage = new di();

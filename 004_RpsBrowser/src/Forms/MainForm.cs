@@ -135,8 +135,10 @@ namespace RpsBrowser.Forms
         private void openStructure()
         {
             TabPage tp;
-            // Expects a selected row. The grid is full-row select with MultiSelect off, so at most
-            // one row is selected.
+            // The grid is full-row select with MultiSelect off, so at most one row is selected; with
+            // none, as in an empty repository, there is nothing to open.
+            if (grid.SelectedRows.Count == 0)
+                return;
             RpsStructure str = (RpsStructure)grid.SelectedRows[0].DataBoundItem;
 
             if (mainTabControl.TabPages.Count > 1)

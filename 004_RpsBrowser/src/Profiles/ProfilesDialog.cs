@@ -133,12 +133,13 @@ namespace RpsBrowser.Profiles
 				// source is pointed at the new profile here.
 				profileManagerBindingSource_CurrentChanged(this, EventArgs.Empty);
 				profileBindingSource.ResetCurrentItem();
+				btnDeleteProfile.Enabled = profileManagerBindingSource.Count > 0;
 			}
 		}
 
 		private void btnDeleteProfile_Click(object sender, EventArgs e)
 		{
-			// Delete stays disabled until enabled here, so this assumes a profile is selected.
+			// Delete is enabled only while there are profiles, so this assumes a profile is selected.
 			Profile profile = (Profile)profileManagerBindingSource.Current;
 
 			string msg = string.Format("Delete profile {0}?", profile.Name);

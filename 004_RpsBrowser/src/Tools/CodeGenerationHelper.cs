@@ -178,6 +178,10 @@ public static class CodeGenerationHelper {
         lCP.GenerateInMemory = true;
 
         System.CodeDom.Compiler.CompilerResults lCompileResult = lCSharp.CompileAssemblyFromSource(lCP, new string[] { aCodeString });
+        // Source that fails to compile leaves no assembly, so its first error is reported instead.
+        foreach (CompilerError lError in lCompileResult.Errors)
+            if (!lError.IsWarning)
+                throw new InvalidOperationException(lError.ToString());
         Assembly lCompiledAssembly = lCompileResult.CompiledAssembly;
         // CreateInstance needs the fully qualified name (namespace plus class) and a public
         // parameterless constructor, which the generated classes get by default. It returns null
@@ -198,6 +202,10 @@ public static class CodeGenerationHelper {
         System.CodeDom.Compiler.CompilerParameters lCP = new System.CodeDom.Compiler.CompilerParameters(new string[] { "System.dll" });
         lCP.GenerateInMemory = true;
         System.CodeDom.Compiler.CompilerResults lCompileResult = lCSharp.CompileAssemblyFromSource(lCP, new string[] { aCodeString });
+        // Source that fails to compile leaves no assembly, so its first error is reported instead.
+        foreach (CompilerError lError in lCompileResult.Errors)
+            if (!lError.IsWarning)
+                throw new InvalidOperationException(lError.ToString());
         Assembly lCompiledAssembly = lCompileResult.CompiledAssembly;
         // GetType returns null if the fully qualified name does not match a type in the compiled
         // assembly.
