@@ -5,7 +5,7 @@ namespace _NS_RpsInfo {
 	/// <summary>
 	/// Holds internal fields, arrays, and subroutines defined in RpsInfo.dbl
 	/// </summary>
-	internal sealed class _lits {
+	internal sealed class RpsInfoLiterals {
 		/// <summary>
 		/// These descriptors are public static and shared by every caller in the process. A value
 		/// written into one by any routine stays there until something overwrites it, so a routine
