@@ -263,8 +263,8 @@ namespace RpsBrowser.Profiles
 
             int errType = 0;
             // The value left in errType is not read, so true only means both files existed.
-            Synergex.SynergyDE.SysRoutines.s_setlog(SynergyDescriptors.AlphaDescriptor1, Synergex.SynergyDE.AlphaDesc.Cnvrt(aProfile.RpsMainFile), Synergex.SynergyDE.IntegerDesc.WrapDesc(ref errType));
-            Synergex.SynergyDE.SysRoutines.s_setlog(SynergyDescriptors.AlphaDescriptor2, Synergex.SynergyDE.AlphaDesc.Cnvrt(aProfile.RpsTextFile), Synergex.SynergyDE.IntegerDesc.WrapDesc(ref errType));
+            Synergex.SynergyDE.SysRoutines.s_setlog(SynergyDescriptors.MainFileLogical, Synergex.SynergyDE.AlphaDesc.Cnvrt(aProfile.RpsMainFile), Synergex.SynergyDE.IntegerDesc.WrapDesc(ref errType));
+            Synergex.SynergyDE.SysRoutines.s_setlog(SynergyDescriptors.TextFileLogical, Synergex.SynergyDE.AlphaDesc.Cnvrt(aProfile.RpsTextFile), Synergex.SynergyDE.IntegerDesc.WrapDesc(ref errType));
 
             foreach (Profile.Logical logical in aProfile.Logicals) 
             {
