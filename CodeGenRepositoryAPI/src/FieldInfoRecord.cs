@@ -354,7 +354,7 @@ public FieldInfoRecord()
 /// Wraps memory the caller already owns and then clears all 355 bytes, so any data already at that
 /// address is lost; use Create to keep the existing contents.
 /// </summary>
-public FieldInfoRecord(ref di ptr)
+public FieldInfoRecord(ref FieldInfoRecordStorage ptr)
 {
 nint temp = Synergex.SynergyDE.SysUtil2.MakePtr(ref ptr);
 InitDescr(temp, 0);
@@ -366,7 +366,7 @@ InitBuffer(pos:0, len:355, flg:3);
 /// Unlike the constructor that takes a pointer, this never calls InitBuffer, so the views read
 /// whatever bytes are already at the address. It suits wrapping a record that is already filled.
 /// </summary>
-public static FieldInfoRecord Create(ref di ptr)
+public static FieldInfoRecord Create(ref FieldInfoRecordStorage ptr)
 {
 nint temp;
 FieldInfoRecord local_result;
@@ -660,7 +660,7 @@ InputLengthTemplate = DecimalDesc.CreateRelative(257, 5);
 /// </summary>
 public FieldInfoRecord Assign(FieldInfoRecord rhs)
 {
-Synergex.SynergyDE.SysUtil2.MakeRef<di>(bufferPtr)=Synergex.SynergyDE.SysUtil2.MakeRef<di>(rhs.bufferPtr);
+Synergex.SynergyDE.SysUtil2.MakeRef<FieldInfoRecordStorage>(bufferPtr)=Synergex.SynergyDE.SysUtil2.MakeRef<FieldInfoRecordStorage>(rhs.bufferPtr);
 return this;
 }
 /// <summary>
@@ -669,7 +669,7 @@ return this;
 /// </summary>
 public unsafe void InitBuffer(int pos, int len, int flg)
 {
-Synergex.SynergyDE.SysRoutines.init((nint)((byte*)bufferPtr+pos), Synergex.SynergyDE.SysUtil2.MakePtr<byte>(ref ait), pos, len);
+Synergex.SynergyDE.SysRoutines.init((nint)((byte*)bufferPtr+pos), Synergex.SynergyDE.SysUtil2.MakePtr<byte>(ref DefaultBlock), pos, len);
 }
 }
 }

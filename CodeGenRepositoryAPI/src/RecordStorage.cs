@@ -5,13 +5,13 @@ using Synergex.SynergyDE;
 namespace CodeGen.RepositoryAPI
 {
     /// <summary>Storage of a FieldInfoRecord: 355 bytes.</summary>
-    public unsafe struct di { private fixed byte bytes[355]; }
+    public unsafe struct FieldInfoRecordStorage { private fixed byte bytes[355]; }
 
     /// <summary>Storage of a TInfo record: 317 bytes.</summary>
-    public unsafe struct lq { private fixed byte bytes[317]; }
+    public unsafe struct TInfoStorage { private fixed byte bytes[317]; }
 
     /// <summary>Storage of a strIdentifier record: 30 bytes.</summary>
-    public unsafe struct nt { private fixed byte bytes[30]; }
+    public unsafe struct strIdentifierStorage { private fixed byte bytes[30]; }
 
     /// <summary>
     /// The initial values of a record, laid out by its SynStruct and SynLoad attributes: alpha
@@ -44,19 +44,19 @@ namespace CodeGen.RepositoryAPI
 
     public sealed partial class FieldInfoRecord
     {
-        private static readonly AlphaDesc aitImage = RecordImage.Of(typeof(FieldInfoRecord));
-        internal static ref byte ait => ref SysUtil2.MakeRef<byte>(aitImage.Pointer);
+        private static readonly AlphaDesc defaultImage = RecordImage.Of(typeof(FieldInfoRecord));
+        internal static ref byte DefaultBlock => ref SysUtil2.MakeRef<byte>(defaultImage.Pointer);
     }
 
     public sealed partial class TInfo
     {
-        private static readonly AlphaDesc basImage = RecordImage.Of(typeof(TInfo));
-        internal static ref byte bas => ref SysUtil2.MakeRef<byte>(basImage.Pointer);
+        private static readonly AlphaDesc defaultImage = RecordImage.Of(typeof(TInfo));
+        internal static ref byte DefaultBlock => ref SysUtil2.MakeRef<byte>(defaultImage.Pointer);
     }
 
     public sealed partial class strIdentifier
     {
-        private static readonly AlphaDesc abyImage = RecordImage.Of(typeof(strIdentifier));
-        internal static ref byte aby => ref SysUtil2.MakeRef<byte>(abyImage.Pointer);
+        private static readonly AlphaDesc defaultImage = RecordImage.Of(typeof(strIdentifier));
+        internal static ref byte DefaultBlock => ref SysUtil2.MakeRef<byte>(defaultImage.Pointer);
     }
 }

@@ -80,7 +80,7 @@ namespace CodeGen.RepositoryAPI
 
         private RpsField readField(RepositoryRoutines aRoutines, string aField, List<RpsEnum> aEnums)
         {
-            di storage = default(di);
+            FieldInfoRecordStorage storage = default(FieldInfoRecordStorage);
             FieldInfoRecord info = new FieldInfoRecord(ref storage);
             aRoutines.FieldInfo(Name, aField, info.RecordView);
             int enumNumber = (int)info.fi_enmfld.Value;

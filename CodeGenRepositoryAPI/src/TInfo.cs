@@ -320,11 +320,11 @@ namespace CodeGen.RepositoryAPI
 		/// Attaches to caller-owned memory and then blanks all 317 bytes, so any data already there
 		/// is lost; use FromPointer to keep existing contents.
 		/// </summary>
-		public TInfo(ref lq ptr)
+		public TInfo(ref TInfoStorage ptr)
 		{
 			// The record has no storage of its own: every descriptor built below points into the
 			// memory behind ptr, so that memory must outlive this object.
-			IntPtr address = SysUtil2.MakePtr<lq>(ref ptr);
+			IntPtr address = SysUtil2.MakePtr<TInfoStorage>(ref ptr);
 			InitDescr(address,0);
 			// Initialising has to come after InitDescr, because InitRange writes from
 			// structAddress, which InitDescr sets.
@@ -334,9 +334,9 @@ namespace CodeGen.RepositoryAPI
 		/// Attaches to existing memory without initialising it, so a record already loaded from the
 		/// repository can be read as it is.
 		/// </summary>
-		public static TInfo FromPointer(ref lq ptr)
+		public static TInfo FromPointer(ref TInfoStorage ptr)
 		{
-			IntPtr address = SysUtil2.MakePtr<lq>(ref ptr);
+			IntPtr address = SysUtil2.MakePtr<TInfoStorage>(ref ptr);
 			TInfo result = new TInfo();
 			result.InitDescr(address,0);
 			return result;
@@ -596,7 +596,7 @@ namespace CodeGen.RepositoryAPI
 		{
 			// The copy goes through the record's storage type rather than field by field, so
 			// fillers and overlapping fields come across exactly as they are.
-			SysUtil2.MakeRef<lq>(structAddress)=SysUtil2.MakeRef<lq>(rhs.structAddress);
+			SysUtil2.MakeRef<TInfoStorage>(structAddress)=SysUtil2.MakeRef<TInfoStorage>(rhs.structAddress);
 			return this;
 		}
 		/// <summary>
@@ -607,7 +607,7 @@ namespace CodeGen.RepositoryAPI
 		{
 			// The target address and pos both refer to the start of the range, so pos has to fall
 			// inside the record and pos + len must not pass 317.
-			SysRoutines.init((IntPtr)((byte*)structAddress+pos),SysUtil2.MakePtr<byte>(ref bas),pos,len);
+			SysRoutines.init((IntPtr)((byte*)structAddress+pos),SysUtil2.MakePtr<byte>(ref DefaultBlock),pos,len);
 		}
 	}
 }

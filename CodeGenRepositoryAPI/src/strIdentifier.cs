@@ -28,22 +28,22 @@ namespace CodeGen.RepositoryAPI
       {
       }
 
-      public strIdentifier(ref nt ptr)
+      public strIdentifier(ref strIdentifierStorage ptr)
       {
-         nint lp_data = SysUtil2.MakePtr<nt>(ref ptr);
+         nint lp_data = SysUtil2.MakePtr<strIdentifierStorage>(ref ptr);
          InitDescr(lp_data, 0);
          // Unlike FromPointer, this constructor also resets the whole 30-byte record, overwriting
          // whatever the memory held.
          InitRange(0, 30, 3);
       }
 
-      public static strIdentifier FromPointer(ref nt ptr)
+      public static strIdentifier FromPointer(ref strIdentifierStorage ptr)
       {
          strIdentifier self_;
          nint lp_data;
 
          self_ = new strIdentifier();
-         lp_data = SysUtil2.MakePtr<nt>(ref ptr);
+         lp_data = SysUtil2.MakePtr<strIdentifierStorage>(ref ptr);
          self_.InitDescr(lp_data, 0);
          return self_;
       }
@@ -72,16 +72,16 @@ namespace CodeGen.RepositoryAPI
 
       public strIdentifier Assign(strIdentifier rhs)
       {
-         // Copies the record as one nt value through the stored data pointers, so both wrappers
-         // must have been set up through InitDescr first.
-         SysUtil2.MakeRef<nt>(this.DataPointer) = SysUtil2.MakeRef<nt>(rhs.DataPointer);
+         // Copies the record as one strIdentifierStorage value through the stored data pointers,
+         // so both wrappers must have been set up through InitDescr first.
+         SysUtil2.MakeRef<strIdentifierStorage>(this.DataPointer) = SysUtil2.MakeRef<strIdentifierStorage>(rhs.DataPointer);
          return this;
       }
 
       public unsafe void InitRange(int pos, int len, int flg)
       {
          // Writes len bytes from pos; pos plus len must stay within 30.
-         SysRoutines.init((nint)((byte*)this.DataPointer+pos), SysUtil2.MakePtr<byte>(ref strIdentifier.aby), pos, len);
+         SysRoutines.init((nint)((byte*)this.DataPointer+pos), SysUtil2.MakePtr<byte>(ref strIdentifier.DefaultBlock), pos, len);
       }
 
    }

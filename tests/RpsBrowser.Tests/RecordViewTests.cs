@@ -18,7 +18,7 @@ namespace RpsBrowser.Tests
         [Fact]
         public void FieldInfoRecord_PointerConstructorResets_CreateKeeps_AssignCopies()
         {
-            di storage = new di();
+            FieldInfoRecordStorage storage = new FieldInfoRecordStorage();
             AlphaDesc raw = Fill(ref storage, 355);
             FieldInfoRecord info = new FieldInfoRecord(ref storage);
             Assert.Equal(0, info.fi_size.Value);
@@ -32,7 +32,7 @@ namespace RpsBrowser.Tests
             Assert.Equal(42, kept.fi_size.Value);
             Assert.Equal("D", kept.fi_type.Value);
 
-            di copyStorage = new di();
+            FieldInfoRecordStorage copyStorage = new FieldInfoRecordStorage();
             FieldInfoRecord copy = new FieldInfoRecord(ref copyStorage);
             copy.Assign(info);
             Assert.Equal(info.RecordView.Value, copy.RecordView.Value);
@@ -62,7 +62,7 @@ namespace RpsBrowser.Tests
         [Fact]
         public void SharedBytes_AreSeenThroughEveryFieldOverThem()
         {
-            di storage = new di();
+            FieldInfoRecordStorage storage = new FieldInfoRecordStorage();
             FieldInfoRecord info = new FieldInfoRecord(ref storage);
             info.fi_enmfld.Value = 7;
             Assert.Equal(7, info.fi_strfld.Value);
@@ -71,7 +71,7 @@ namespace RpsBrowser.Tests
             info.fi_altnm.Value = -3;
             Assert.Equal(-3, info.fi_odbcnm.Value);
 
-            lq tStorage = new lq();
+            TInfoStorage tStorage = new TInfoStorage();
             TInfo tinfo = new TInfo(ref tStorage);
             tinfo.AltName.Value = 12;
             Assert.Equal(12, tinfo.OdbcName.Value);
@@ -80,7 +80,7 @@ namespace RpsBrowser.Tests
         [Fact]
         public void TInfoAndIdentifier_FromPointerKeeps_InitApplyResets()
         {
-            lq tStorage = new lq();
+            TInfoStorage tStorage = new TInfoStorage();
             AlphaDesc tRaw = Fill(ref tStorage, 317);
             TInfo kept = TInfo.FromPointer(ref tStorage);
             Assert.Equal(new string('x', 317), tRaw.Value);
@@ -88,7 +88,7 @@ namespace RpsBrowser.Tests
             Assert.Equal(0, kept.AltName.Value);
             Assert.Equal(" ", kept.ti_type.Value);
 
-            nt nStorage = new nt();
+            strIdentifierStorage nStorage = new strIdentifierStorage();
             AlphaDesc nRaw = Fill(ref nStorage, 30);
             strIdentifier identifier = strIdentifier.FromPointer(ref nStorage);
             Assert.Equal(new string('x', 30), identifier.Descriptor.Value);
