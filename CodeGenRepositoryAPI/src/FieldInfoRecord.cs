@@ -356,8 +356,7 @@ public FieldInfoRecord()
 /// </summary>
 public FieldInfoRecord(ref FieldInfoRecordStorage ptr)
 {
-nint temp = Synergex.SynergyDE.SysUtil2.MakePtr(ref ptr);
-InitDescr(temp, 0);
+InitDescr(SysUtil2.MakePtr(ref ptr), 0);
 // Flag 3 with pos 0 and len 355 covers the whole record, so it resets every field, fillers
 // included.
 InitBuffer(pos:0, len:355, flg:3);
@@ -368,12 +367,9 @@ InitBuffer(pos:0, len:355, flg:3);
 /// </summary>
 public static FieldInfoRecord Create(ref FieldInfoRecordStorage ptr)
 {
-nint temp;
-FieldInfoRecord local_result;
-local_result = new FieldInfoRecord();
-temp = Synergex.SynergyDE.SysUtil2.MakePtr(ref ptr);
-local_result.InitDescr(temp, 0);
-return local_result;
+FieldInfoRecord result = new FieldInfoRecord();
+result.InitDescr(SysUtil2.MakePtr(ref ptr), 0);
+return result;
 }
 /// <summary>
 /// Points every field view at ptr plus offs and keeps that address in bufferPtr for Assign and
@@ -528,7 +524,7 @@ this.fi_inpcol = new DecimalDesc(ptr,187+offs, 3);
 this.fi_inplen = new DecimalDesc(ptr,257+offs, 5);
 // Stores the start of this record, ptr + offs, not the start of the block. Assign and InitBuffer
 // work from this address.
-bufferPtr= (nint)(((byte*)ptr + offs));
+bufferPtr = ptr + offs;
 }
 /// <summary>
 /// Resets the whole record in place with the same arguments the pointer constructor uses. The field
@@ -669,7 +665,7 @@ return this;
 /// </summary>
 public unsafe void InitBuffer(int pos, int len, int flg)
 {
-Synergex.SynergyDE.SysRoutines.init((nint)((byte*)bufferPtr+pos), Synergex.SynergyDE.SysUtil2.MakePtr<byte>(ref DefaultBlock), pos, len);
+SysRoutines.init(bufferPtr + pos, SysUtil2.MakePtr<byte>(ref DefaultBlock), pos, len);
 }
 }
 }

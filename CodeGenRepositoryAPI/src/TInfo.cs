@@ -324,8 +324,7 @@ namespace CodeGen.RepositoryAPI
 		{
 			// The record has no storage of its own: every descriptor built below points into the
 			// memory behind ptr, so that memory must outlive this object.
-			IntPtr address = SysUtil2.MakePtr<TInfoStorage>(ref ptr);
-			InitDescr(address,0);
+			InitDescr(SysUtil2.MakePtr(ref ptr),0);
 			// Initialising has to come after InitDescr, because InitRange writes from
 			// structAddress, which InitDescr sets.
 			InitRange(0,317,3);
@@ -336,9 +335,8 @@ namespace CodeGen.RepositoryAPI
 		/// </summary>
 		public static TInfo FromPointer(ref TInfoStorage ptr)
 		{
-			IntPtr address = SysUtil2.MakePtr<TInfoStorage>(ref ptr);
 			TInfo result = new TInfo();
-			result.InitDescr(address,0);
+			result.InitDescr(SysUtil2.MakePtr(ref ptr),0);
 			return result;
 		}
 		/// <summary>
@@ -350,7 +348,7 @@ namespace CodeGen.RepositoryAPI
 		{
 			// Assign and InitRange work from this address, so it has to be set before either of
 			// them is called.
-			structAddress = (IntPtr)((byte*)ptr + offs);
+			structAddress = ptr + offs;
 			Record = new AlphaDesc(ptr,offs,317);
 			DoubleView = new DecimalDesc(ptr,78 + offs,1);
 			ti_selht = new DecimalDesc(ptr,272 + offs,2);
@@ -607,7 +605,7 @@ namespace CodeGen.RepositoryAPI
 		{
 			// The target address and pos both refer to the start of the range, so pos has to fall
 			// inside the record and pos + len must not pass 317.
-			SysRoutines.init((IntPtr)((byte*)structAddress+pos),SysUtil2.MakePtr<byte>(ref DefaultBlock),pos,len);
+			SysRoutines.init(structAddress+pos,SysUtil2.MakePtr<byte>(ref DefaultBlock),pos,len);
 		}
 	}
 }

@@ -30,8 +30,7 @@ namespace CodeGen.RepositoryAPI
 
       public strIdentifier(ref strIdentifierStorage ptr)
       {
-         nint lp_data = SysUtil2.MakePtr<strIdentifierStorage>(ref ptr);
-         InitDescr(lp_data, 0);
+         InitDescr(SysUtil2.MakePtr(ref ptr), 0);
          // Unlike FromPointer, this constructor also resets the whole 30-byte record, overwriting
          // whatever the memory held.
          InitRange(0, 30, 3);
@@ -39,13 +38,9 @@ namespace CodeGen.RepositoryAPI
 
       public static strIdentifier FromPointer(ref strIdentifierStorage ptr)
       {
-         strIdentifier self_;
-         nint lp_data;
-
-         self_ = new strIdentifier();
-         lp_data = SysUtil2.MakePtr<strIdentifierStorage>(ref ptr);
-         self_.InitDescr(lp_data, 0);
-         return self_;
+         strIdentifier result = new strIdentifier();
+         result.InitDescr(SysUtil2.MakePtr(ref ptr), 0);
+         return result;
       }
 
       nint DataPointer;
@@ -56,7 +51,7 @@ namespace CodeGen.RepositoryAPI
          LoadedDescriptor = new AlphaDesc(ptr, 0+offs, 30);
          // Stores base plus offset, so InitRange positions and Assign are relative to the record
          // start, not the buffer start.
-         this.DataPointer = (nint)((byte*)ptr+offs);
+         this.DataPointer = ptr+offs;
       }
 
       public void InitApply()
@@ -81,7 +76,7 @@ namespace CodeGen.RepositoryAPI
       public unsafe void InitRange(int pos, int len, int flg)
       {
          // Writes len bytes from pos; pos plus len must stay within 30.
-         SysRoutines.init((nint)((byte*)this.DataPointer+pos), SysUtil2.MakePtr<byte>(ref strIdentifier.DefaultBlock), pos, len);
+         SysRoutines.init(this.DataPointer+pos, SysUtil2.MakePtr<byte>(ref strIdentifier.DefaultBlock), pos, len);
       }
 
    }
