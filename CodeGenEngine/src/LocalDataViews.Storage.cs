@@ -9,136 +9,136 @@ namespace CodeGen.Engine
     /// </summary>
     public partial class LocalDataViews
     {
-        public unsafe struct da { private fixed byte bytes[0x508]; }
-        private unsafe struct cw { private fixed byte bytes[0x3e8]; }
-        private unsafe struct LoopArgState { private fixed byte bytes[0x91c]; }
-        private unsafe struct OkHolder { private fixed byte bytes[4]; }
-        private unsafe struct dq { private fixed byte bytes[260]; }
-        private unsafe struct dw { private fixed byte bytes[12]; }
-        public unsafe struct ea { private fixed byte bytes[0x38]; }
-        private unsafe struct ee { private fixed byte bytes[12]; }
-        public unsafe struct ei { private fixed byte bytes[120]; }
-        public unsafe struct eo { private fixed byte bytes[160]; }
-        public unsafe struct eu { private fixed byte bytes[0x2400]; }
-        public unsafe struct fa { private fixed byte bytes[160]; }
-        public unsafe struct fg { private fixed byte bytes[0x98]; }
-        public unsafe struct fm { private fixed byte bytes[0x48]; }
+        public unsafe struct CommandStorage { private fixed byte bytes[0x508]; }
+        private unsafe struct ProFormaStorage { private fixed byte bytes[0x3e8]; }
+        private unsafe struct ArgumentsStorage { private fixed byte bytes[0x91c]; }
+        private unsafe struct FlagStorage { private fixed byte bytes[4]; }
+        private unsafe struct HelpFileStorage { private fixed byte bytes[260]; }
+        private unsafe struct EnumHeaderStorage { private fixed byte bytes[12]; }
+        public unsafe struct EnumNameStorage { private fixed byte bytes[0x38]; }
+        private unsafe struct EnumDefinitionHeaderStorage { private fixed byte bytes[12]; }
+        public unsafe struct EnumScratchStorage { private fixed byte bytes[120]; }
+        public unsafe struct SelectionStorage { private fixed byte bytes[160]; }
+        public unsafe struct FieldStorage { private fixed byte bytes[0x2400]; }
+        public unsafe struct ValidationStorage { private fixed byte bytes[160]; }
+        public unsafe struct KeyStorage { private fixed byte bytes[0x98]; }
+        public unsafe struct TextScratchStorage { private fixed byte bytes[0x48]; }
 
-        private struct CchBlock { public da Cch; }
-        private struct NameBlock { public cw Names; }
-        private struct LocalDataBlockD { public LoopArgState local_data; }
-        private struct LocalDataBlockE { public OkHolder local_data; }
-        private struct CddBlock { public dq Cdd; }
-        private struct CdkdlBlock { public dw Cdk; public ea Cdl; }
-        private struct CdwxBlock { public ee Cdw; public ei Cdx; }
-        private struct CeiBlock { public eo Cej; }
-        private struct CepBlock { public eu Ceq; }
-        private struct CewBlock { public fa Cex; }
-        private struct CfdBlock { public fg Cfe; }
-        private struct CfkBlock { public fm Cfl; }
+        private struct CommandBlock { public CommandStorage Command; }
+        private struct ProFormaBlock { public ProFormaStorage ProForma; }
+        private struct ArgumentsBlock { public ArgumentsStorage local_data; }
+        private struct FlagBlock { public FlagStorage local_data; }
+        private struct HelpFileBlock { public HelpFileStorage HelpFile; }
+        private struct EnumBlock { public EnumHeaderStorage EnumHeader; public EnumNameStorage EnumName; }
+        private struct EnumDefinitionBlock { public EnumDefinitionHeaderStorage EnumHeaderDefinition; public EnumScratchStorage EnumScratch; }
+        private struct SelectionBlock { public SelectionStorage Selection; }
+        private struct FieldBlock { public FieldStorage Field; }
+        private struct ValidationBlock { public ValidationStorage Validation; }
+        private struct KeyBlock { public KeyStorage Key; }
+        private struct TextScratchBlock { public TextScratchStorage TextScratch; }
 
         private static ref byte Image(AlphaDesc image) => ref SysUtil2.MakeRef<byte>(image.Pointer);
 
         public sealed partial class CommandView
         {
-            private static readonly AlphaDesc ccjImage = new AlphaDesc(0x508);
-            private static ref byte ccj => ref Image(ccjImage);
+            private static readonly AlphaDesc defaultImage = new AlphaDesc(0x508);
+            private static ref byte DefaultBlock => ref Image(defaultImage);
 
             static CommandView()
             {
-                new DecimalDesc(ccjImage.Pointer, 1008, 4).Value = 0;
-                new DecimalDesc(ccjImage.Pointer, 1016, 4).Value = 0;
+                new DecimalDesc(defaultImage.Pointer, 1008, 4).Value = 0;
+                new DecimalDesc(defaultImage.Pointer, 1016, 4).Value = 0;
             }
         }
 
         private sealed partial class ProFormaView
         {
-            private static readonly AlphaDesc ccpImage = new AlphaDesc(0x3e8);
-            private static ref byte ccp => ref Image(ccpImage);
+            private static readonly AlphaDesc defaultImage = new AlphaDesc(0x3e8);
+            private static ref byte DefaultBlock => ref Image(defaultImage);
         }
 
         private sealed partial class ArgumentsView
         {
-            private static readonly AlphaDesc ccuImage = new AlphaDesc(0x91c);
-            private static ref byte ccu => ref Image(ccuImage);
+            private static readonly AlphaDesc defaultImage = new AlphaDesc(0x91c);
+            private static ref byte DefaultBlock => ref Image(defaultImage);
 
             static ArgumentsView()
             {
                 // maxopts at 4; num_args at 0x18, then arg_pos and arg_len up to 0x41c.
-                new IntegerDesc(ccuImage.Pointer, 4, 4).Value = 0;
+                new IntegerDesc(defaultImage.Pointer, 4, 4).Value = 0;
                 for (int pos = 0x18; pos < 0x41c; pos += 4)
-                    new IntegerDesc(ccuImage.Pointer, pos, 4).Value = 0;
+                    new IntegerDesc(defaultImage.Pointer, pos, 4).Value = 0;
             }
         }
 
         private sealed partial class FlagView
         {
-            private static readonly AlphaDesc cczImage = new AlphaDesc(4);
-            private static ref byte ccz => ref Image(cczImage);
+            private static readonly AlphaDesc defaultImage = new AlphaDesc(4);
+            private static ref byte DefaultBlock => ref Image(defaultImage);
         }
 
         private sealed partial class HelpFileView
         {
-            private static readonly AlphaDesc cdfImage = new AlphaDesc(260);
-            private static ref byte cdf => ref Image(cdfImage);
+            private static readonly AlphaDesc defaultImage = new AlphaDesc(260);
+            private static ref byte DefaultBlock => ref Image(defaultImage);
         }
 
         private sealed partial class EnumHeaderView
         {
-            private static readonly AlphaDesc cdoImage = new AlphaDesc(12);
-            private static ref byte cdo => ref Image(cdoImage);
+            private static readonly AlphaDesc defaultImage = new AlphaDesc(12);
+            private static ref byte DefaultBlock => ref Image(defaultImage);
         }
 
         public sealed partial class EnumNameView
         {
-            private static readonly AlphaDesc cdsImage = new AlphaDesc(0x38);
-            private static ref byte cds => ref Image(cdsImage);
+            private static readonly AlphaDesc defaultImage = new AlphaDesc(0x38);
+            private static ref byte DefaultBlock => ref Image(defaultImage);
         }
 
         private sealed partial class EnumDefinitionHeaderView
         {
-            private static readonly AlphaDesc ceaImage = new AlphaDesc(12);
-            private static ref byte cea => ref Image(ceaImage);
+            private static readonly AlphaDesc defaultImage = new AlphaDesc(12);
+            private static ref byte DefaultBlock => ref Image(defaultImage);
         }
 
         public sealed partial class EnumScratchView
         {
-            private static readonly AlphaDesc ceeImage = new AlphaDesc(120);
-            private static ref byte cee => ref Image(ceeImage);
+            private static readonly AlphaDesc defaultImage = new AlphaDesc(120);
+            private static ref byte DefaultBlock => ref Image(defaultImage);
         }
 
         public sealed partial class SelectionView
         {
-            private static readonly AlphaDesc celImage = new AlphaDesc(160);
-            private static ref byte cel => ref Image(celImage);
+            private static readonly AlphaDesc defaultImage = new AlphaDesc(160);
+            private static ref byte DefaultBlock => ref Image(defaultImage);
         }
 
         public sealed partial class FieldView
         {
-            private static readonly AlphaDesc cesImage = new AlphaDesc(0x2400);
-            private static ref byte ces => ref Image(cesImage);
+            private static readonly AlphaDesc defaultImage = new AlphaDesc(0x2400);
+            private static ref byte DefaultBlock => ref Image(defaultImage);
         }
 
         public sealed partial class ValidationView
         {
-            private static readonly AlphaDesc cezImage = new AlphaDesc(160);
-            private static ref byte cez => ref Image(cezImage);
+            private static readonly AlphaDesc defaultImage = new AlphaDesc(160);
+            private static ref byte DefaultBlock => ref Image(defaultImage);
         }
 
         public sealed partial class KeyView
         {
-            private static readonly AlphaDesc cfgImage = new AlphaDesc(0x98);
-            private static ref byte cfg => ref Image(cfgImage);
+            private static readonly AlphaDesc defaultImage = new AlphaDesc(0x98);
+            private static ref byte DefaultBlock => ref Image(defaultImage);
         }
 
         public unsafe sealed partial class TextScratchView
         {
-            private static readonly AlphaDesc TextScratchImage = new AlphaDesc(0x48);
+            private static readonly AlphaDesc defaultImage = new AlphaDesc(0x48);
 
             /// <summary>Resets len bytes at BasePointer + pos from the view's default image.</summary>
-            public void cfq(int pos, int len, int flg)
+            public void InitTextScratchBuffer(int pos, int len, int flg)
             {
-                SysRoutines.init((System.IntPtr)((byte*)(this.BasePointer + pos)), TextScratchImage.Pointer, pos, len);
+                SysRoutines.init((System.IntPtr)((byte*)(this.BasePointer + pos)), defaultImage.Pointer, pos, len);
             }
         }
     }

@@ -26,7 +26,7 @@ namespace CodeGen.Engine
             public AlphaDesc _lcldata_213_TmpBuf;
             private IntPtr BasePointer;
 
-            public CommandView(ref da ptr)
+            public CommandView(ref CommandStorage ptr)
             {
                 IntPtr tmpvar__rthis;
                 // The view keeps only this address. Every descriptor below is an offset from it,
@@ -54,9 +54,9 @@ namespace CodeGen.Engine
 
             public void InitCommandBuffer(int pos, int len, int flg)
             {
-                // Resets len bytes at BasePointer + pos from this view's static default block ccj.
+                // Resets len bytes at BasePointer + pos from this view's static DefaultBlock.
                 // flg is not passed on, so the bytes written depend only on pos and len.
-                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.CommandView.ccj), pos, len);
+                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.CommandView.DefaultBlock), pos, len);
             }
         }
 
@@ -64,12 +64,12 @@ namespace CodeGen.Engine
         {
             public CommandView Command;
 
-            public CommandHolder(ref CchBlock sn)
+            public CommandHolder(ref CommandBlock block)
             {
-                // The holder builds the view over the block's Cch member, passed by reference.
+                // The holder builds the view over the block's Command member, passed by reference.
                 // Building the view resets that member to its defaults, so this must not run over
                 // data that is still needed.
-                this.Command = new CommandView(ref sn.Cch);
+                this.Command = new CommandView(ref block.Command);
             }
         }
 
@@ -88,7 +88,7 @@ namespace CodeGen.Engine
             public int[] FileIndex;
             private IntPtr BasePointer;
 
-            public ProFormaView(ref cw ptr)
+            public ProFormaView(ref ProFormaStorage ptr)
             {
                 IntPtr tmpvar__rthis;
                 tmpvar__rthis = SysUtil2.MakePtr(ref ptr);
@@ -106,7 +106,7 @@ namespace CodeGen.Engine
 
             public void InitProFormaBuffer(int pos, int len, int flg)
             {
-                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.ProFormaView.ccp), pos, len);
+                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.ProFormaView.DefaultBlock), pos, len);
             }
         }
 
@@ -114,11 +114,11 @@ namespace CodeGen.Engine
         {
             public ProFormaView ProForma;
 
-            public ProFormaHolder(ref NameBlock sn)
+            public ProFormaHolder(ref ProFormaBlock block)
             {
-                // Creating the view resets the Names member of the block, so any earlier content
+                // Creating the view resets the ProForma member of the block, so any earlier content
                 // there is lost.
-                this.ProForma = new ProFormaView(ref sn.Names);
+                this.ProForma = new ProFormaView(ref block.ProForma);
             }
         }
 
@@ -134,7 +134,7 @@ namespace CodeGen.Engine
             public AlphaDesc option;
             private IntPtr BasePointer;
 
-            public ArgumentsView(ref LoopArgState ptr)
+            public ArgumentsView(ref ArgumentsStorage ptr)
             {
                 IntPtr tmpvar__rthis;
                 tmpvar__rthis = SysUtil2.MakePtr(ref ptr);
@@ -162,7 +162,7 @@ namespace CodeGen.Engine
 
             public void InitArgumentsBuffer(int pos, int len, int flg)
             {
-                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.ArgumentsView.ccu), pos, len);
+                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.ArgumentsView.DefaultBlock), pos, len);
             }
         }
 
@@ -170,10 +170,10 @@ namespace CodeGen.Engine
         {
             public ArgumentsView local_data;
 
-            public ArgumentsHolder(ref LocalDataBlockD sn)
+            public ArgumentsHolder(ref ArgumentsBlock block)
             {
                 // Creating the view resets all 0x91c bytes of local_data.
-                this.local_data = new ArgumentsView(ref sn.local_data);
+                this.local_data = new ArgumentsView(ref block.local_data);
             }
         }
 
@@ -182,7 +182,7 @@ namespace CodeGen.Engine
             public AlphaDesc FlagChar;
             private IntPtr BasePointer;
 
-            public FlagView(ref OkHolder ptr)
+            public FlagView(ref FlagStorage ptr)
             {
                 IntPtr tmpvar__rthis;
                 tmpvar__rthis = SysUtil2.MakePtr(ref ptr);
@@ -195,7 +195,7 @@ namespace CodeGen.Engine
 
             public void InitFlagBuffer(int pos, int len, int flg)
             {
-                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.FlagView.ccz), pos, len);
+                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.FlagView.DefaultBlock), pos, len);
             }
         }
 
@@ -203,10 +203,10 @@ namespace CodeGen.Engine
         {
             public FlagView local_data;
 
-            public FlagHolder(ref LocalDataBlockE sn)
+            public FlagHolder(ref FlagBlock block)
             {
                 // Creating the view resets local_data to its defaults.
-                this.local_data = new FlagView(ref sn.local_data);
+                this.local_data = new FlagView(ref block.local_data);
             }
         }
 
@@ -215,7 +215,7 @@ namespace CodeGen.Engine
             public AlphaDesc HelpFile;
             private IntPtr BasePointer;
 
-            public HelpFileView(ref dq ptr)
+            public HelpFileView(ref HelpFileStorage ptr)
             {
                 IntPtr tmpvar__rthis;
                 tmpvar__rthis = SysUtil2.MakePtr(ref ptr);
@@ -228,7 +228,7 @@ namespace CodeGen.Engine
 
             public void InitHelpBuffer(int pos, int len, int flg)
             {
-                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.HelpFileView.cdf), pos, len);
+                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.HelpFileView.DefaultBlock), pos, len);
             }
         }
 
@@ -236,9 +236,9 @@ namespace CodeGen.Engine
         {
             public HelpFileView HelpView;
 
-            public HelpFileHolder(ref CddBlock sn)
+            public HelpFileHolder(ref HelpFileBlock block)
             {
-                this.HelpView = new HelpFileView(ref sn.Cdd);
+                this.HelpView = new HelpFileView(ref block.HelpFile);
             }
         }
 
@@ -250,7 +250,7 @@ namespace CodeGen.Engine
             public CodeGen.RepositoryAPI.RpsEnum ThisEnum;
             private IntPtr BasePointer;
 
-            public EnumHeaderView(ref dw ptr)
+            public EnumHeaderView(ref EnumHeaderStorage ptr)
             {
                 this.BasePointer = SysUtil2.MakePtr(ref ptr);
                 // This view maps no fields, yet its 12-byte buffer is still reset, so the block it
@@ -260,7 +260,7 @@ namespace CodeGen.Engine
 
             public void InitEnumHeaderBuffer(int pos, int len, int flg)
             {
-                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.EnumHeaderView.cdo), pos, len);
+                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.EnumHeaderView.DefaultBlock), pos, len);
             }
         }
 
@@ -270,7 +270,7 @@ namespace CodeGen.Engine
             public AlphaDesc _lcldata_10_tmpname;
             private IntPtr BasePointer;
 
-            public EnumNameView(ref ea ptr)
+            public EnumNameView(ref EnumNameStorage ptr)
             {
                 IntPtr tmpvar__rthis;
                 tmpvar__rthis = SysUtil2.MakePtr(ref ptr);
@@ -284,7 +284,7 @@ namespace CodeGen.Engine
 
             public void InitEnumNameBuffer(int pos, int len, int flg)
             {
-                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.EnumNameView.cds), pos, len);
+                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.EnumNameView.DefaultBlock), pos, len);
             }
         }
 
@@ -293,12 +293,12 @@ namespace CodeGen.Engine
             public EnumHeaderView EnumHeader;
             public EnumNameView EnumName;
 
-            public EnumHolder(ref CdkdlBlock sn)
+            public EnumHolder(ref EnumBlock block)
             {
                 // Both views are created over separate members of the same block, and each resets
                 // only its own member.
-                this.EnumHeader = new EnumHeaderView(ref sn.Cdk);
-                this.EnumName = new EnumNameView(ref sn.Cdl);
+                this.EnumHeader = new EnumHeaderView(ref block.EnumHeader);
+                this.EnumName = new EnumNameView(ref block.EnumName);
             }
         }
 
@@ -310,7 +310,7 @@ namespace CodeGen.Engine
             public CodeGen.RepositoryAPI.RpsEnum ThisEnum;
             private IntPtr BasePointer;
 
-            public EnumDefinitionHeaderView(ref ee ptr)
+            public EnumDefinitionHeaderView(ref EnumDefinitionHeaderStorage ptr)
             {
                 this.BasePointer = SysUtil2.MakePtr(ref ptr);
                 // This view maps no fields, but its 12 bytes are still reset, as in
@@ -320,7 +320,7 @@ namespace CodeGen.Engine
 
             public void InitEnumDefinitionBuffer(int pos, int len, int flg)
             {
-                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.EnumDefinitionHeaderView.cea), pos, len);
+                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.EnumDefinitionHeaderView.DefaultBlock), pos, len);
             }
         }
 
@@ -339,7 +339,7 @@ namespace CodeGen.Engine
             public AlphaDesc _lcldata_10_tmpname;
             private IntPtr BasePointer;
 
-            public EnumScratchView(ref ei ptr)
+            public EnumScratchView(ref EnumScratchStorage ptr)
             {
                 IntPtr tmpvar__rthis;
                 tmpvar__rthis = SysUtil2.MakePtr(ref ptr);
@@ -364,7 +364,7 @@ namespace CodeGen.Engine
 
             public void InitEnumScratchBuffer(int pos, int len, int flg)
             {
-                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.EnumScratchView.cee), pos, len);
+                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.EnumScratchView.DefaultBlock), pos, len);
             }
         }
 
@@ -373,11 +373,12 @@ namespace CodeGen.Engine
             public EnumDefinitionHeaderView EnumHeaderDefinition;
             public EnumScratchView EnumScratch;
 
-            public EnumDefinitionHolder(ref CdwxBlock sn)
+            public EnumDefinitionHolder(ref EnumDefinitionBlock block)
             {
-                // Each view resets only its own member of sn, Cdw or Cdx.
-                this.EnumHeaderDefinition = new EnumDefinitionHeaderView(ref sn.Cdw);
-                this.EnumScratch = new EnumScratchView(ref sn.Cdx);
+                // Each view resets only its own member of the block, EnumHeaderDefinition or
+                // EnumScratch.
+                this.EnumHeaderDefinition = new EnumDefinitionHeaderView(ref block.EnumHeaderDefinition);
+                this.EnumScratch = new EnumScratchView(ref block.EnumScratch);
             }
         }
 
@@ -387,7 +388,7 @@ namespace CodeGen.Engine
             public AlphaDesc _lcldata_10_selValue;
             private IntPtr BasePointer;
 
-            public SelectionView(ref eo ptr)
+            public SelectionView(ref SelectionStorage ptr)
             {
                 IntPtr tmpvar__rthis;
                 tmpvar__rthis = SysUtil2.MakePtr(ref ptr);
@@ -401,7 +402,7 @@ namespace CodeGen.Engine
 
             public void InitSelectionBuffer(int pos, int len, int flg)
             {
-                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.SelectionView.cel), pos, len);
+                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.SelectionView.DefaultBlock), pos, len);
             }
         }
 
@@ -409,9 +410,9 @@ namespace CodeGen.Engine
         {
             public SelectionView Selection;
 
-            public SelectionHolder(ref CeiBlock sn)
+            public SelectionHolder(ref SelectionBlock block)
             {
-                this.Selection = new SelectionView(ref sn.Cej);
+                this.Selection = new SelectionView(ref block.Selection);
             }
         }
 
@@ -458,7 +459,7 @@ namespace CodeGen.Engine
             public AlphaDesc _lcldata_88_tmpfunc;
             private IntPtr BasePointer;
 
-            public FieldView(ref eu ptr)
+            public FieldView(ref FieldStorage ptr)
             {
                 IntPtr tmpvar__rthis;
                 tmpvar__rthis = SysUtil2.MakePtr(ref ptr);
@@ -520,7 +521,7 @@ namespace CodeGen.Engine
 
             public void InitFieldBuffer(int pos, int len, int flg)
             {
-                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.FieldView.ces), pos, len);
+                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.FieldView.DefaultBlock), pos, len);
             }
         }
 
@@ -528,10 +529,10 @@ namespace CodeGen.Engine
         {
             public FieldView Field;
 
-            public FieldHolder(ref CepBlock sn)
+            public FieldHolder(ref FieldBlock block)
             {
-                // Creating the view resets all 0x2400 bytes of the Ceq member of sn.
-                this.Field = new FieldView(ref sn.Ceq);
+                // Creating the view resets all 0x2400 bytes of the Field member of the block.
+                this.Field = new FieldView(ref block.Field);
             }
         }
 
@@ -554,7 +555,7 @@ namespace CodeGen.Engine
             public AlphaDesc _lcldata_15_tmpValue;
             private IntPtr BasePointer;
 
-            public ValidationView(ref fa ptr)
+            public ValidationView(ref ValidationStorage ptr)
             {
                 IntPtr tmpvar__rthis;
                 tmpvar__rthis = SysUtil2.MakePtr(ref ptr);
@@ -582,7 +583,7 @@ namespace CodeGen.Engine
 
             public void InitValidationBuffer(int pos, int len, int flg)
             {
-                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.ValidationView.cez), pos, len);
+                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.ValidationView.DefaultBlock), pos, len);
             }
         }
 
@@ -590,10 +591,10 @@ namespace CodeGen.Engine
         {
             public ValidationView Validation;
 
-            public ValidationHolder(ref CewBlock sn)
+            public ValidationHolder(ref ValidationBlock block)
             {
-                // Creating the view resets the Cex member of sn to its defaults.
-                this.Validation = new ValidationView(ref sn.Cex);
+                // Creating the view resets the Validation member of the block to its defaults.
+                this.Validation = new ValidationView(ref block.Validation);
             }
         }
 
@@ -614,7 +615,7 @@ namespace CodeGen.Engine
             public AlphaDesc _lcldata_11_tmpValue;
             private IntPtr BasePointer;
 
-            public KeyView(ref fg ptr)
+            public KeyView(ref KeyStorage ptr)
             {
                 IntPtr tmpvar__rthis;
                 tmpvar__rthis = SysUtil2.MakePtr(ref ptr);
@@ -639,7 +640,7 @@ namespace CodeGen.Engine
 
             public void InitKeyBuffer(int pos, int len, int flg)
             {
-                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.KeyView.cfg), pos, len);
+                SysRoutines.init((IntPtr) ((byte*) (this.BasePointer + pos)), SysUtil2.MakePtr<byte>(ref LocalDataViews.KeyView.DefaultBlock), pos, len);
             }
         }
 
@@ -647,10 +648,10 @@ namespace CodeGen.Engine
         {
             public KeyView Key;
 
-            public KeyHolder(ref CfdBlock sn)
+            public KeyHolder(ref KeyBlock block)
             {
-                // Creating the view resets the Cfe member of sn to its defaults.
-                this.Key = new KeyView(ref sn.Cfe);
+                // Creating the view resets the Key member of the block to its defaults.
+                this.Key = new KeyView(ref block.Key);
             }
         }
 
@@ -667,7 +668,7 @@ namespace CodeGen.Engine
             public AlphaDesc _lcldata_9_tmpTxt;
             private IntPtr BasePointer;
 
-            public TextScratchView(ref fm ptr)
+            public TextScratchView(ref TextScratchStorage ptr)
             {
                 IntPtr tmpvar__rthis;
                 tmpvar__rthis = SysUtil2.MakePtr(ref ptr);
@@ -682,7 +683,7 @@ namespace CodeGen.Engine
                 this._lcldata_8_tmpTxt = new AlphaDesc(tmpvar__rthis, 0x38, 4);
                 this._lcldata_9_tmpTxt = new AlphaDesc(tmpvar__rthis, 0x40, 2);
                 // 0x48 (72) bytes covers the nine tmpTxt fields, whose last entry ends at 0x42.
-                this.cfq(0, 0x48, 3);
+                this.InitTextScratchBuffer(0, 0x48, 3);
             }
         }
 
@@ -690,10 +691,11 @@ namespace CodeGen.Engine
         {
             public TextScratchView TextScratch;
 
-            public TextScratchHolder(ref CfkBlock sn)
+            public TextScratchHolder(ref TextScratchBlock block)
             {
-                // Creating the view runs cfq over the first 0x48 bytes of the Cfl member.
-                this.TextScratch = new TextScratchView(ref sn.Cfl);
+                // Creating the view runs InitTextScratchBuffer over the first 0x48 bytes of the
+                // TextScratch member.
+                this.TextScratch = new TextScratchView(ref block.TextScratch);
             }
         }
     }

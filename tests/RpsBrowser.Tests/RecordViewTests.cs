@@ -102,7 +102,7 @@ namespace RpsBrowser.Tests
         [Fact]
         public void LocalDataView_ResetsItsBlockAndMapsItsFields()
         {
-            LocalDataViews.da storage = new LocalDataViews.da();
+            LocalDataViews.CommandStorage storage = new LocalDataViews.CommandStorage();
             AlphaDesc raw = Fill(ref storage, 0x508);
             LocalDataViews.CommandView view = new LocalDataViews.CommandView(ref storage);
             Assert.Equal(0, view._lcldata_47_ClTplCount.Value);
