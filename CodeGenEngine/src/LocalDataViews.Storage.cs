@@ -138,7 +138,7 @@ namespace CodeGen.Engine
             /// <summary>Resets len bytes at BasePointer + pos from the view's default image.</summary>
             public void InitTextScratchBuffer(int pos, int len, int flg)
             {
-                SysRoutines.init((System.IntPtr)((byte*)(this.BasePointer + pos)), defaultImage.Pointer, pos, len);
+                SysRoutines.init(this.BasePointer + pos, defaultImage.Pointer, pos, len);
             }
         }
     }
