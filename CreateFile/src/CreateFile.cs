@@ -10,7 +10,7 @@ namespace CreateFile
 		private struct CreateFileBlock
 		{
 			[System.Runtime.InteropServices.FieldOffset(0)]
-			public CreateFileRoutine.g Status;
+			public CreateFileRoutine.StatusStorage Status;
 			/// <summary>
 			/// The result area starts at 11104 and is 627 bytes long, so it ends at 11731. That end
 			/// falls inside the 11736-byte block.
@@ -24,10 +24,10 @@ namespace CreateFile
 			public CreateFileRoutine.StatusView Status;
 			public CreateFileRoutine.ResultView Result;
 
-			public CreateFileBuffers(ref CreateFileRoutine.CreateFileBlock sn)
+			public CreateFileBuffers(ref CreateFileRoutine.CreateFileBlock block)
 			{
-				Status = new CreateFileRoutine.StatusView(ref sn.Status);
-				Result = new CreateFileRoutine.ResultView(ref sn.Result);
+				Status = new CreateFileRoutine.StatusView(ref block.Status);
+				Result = new CreateFileRoutine.ResultView(ref block.Result);
 			}
 		}
 
@@ -53,19 +53,19 @@ namespace CreateFile
 			public DecimalDesc error;
 			public AlphaDesc Buffer;
 
-			public StatusView(ref CreateFileRoutine.g ptr)
+			public StatusView(ref CreateFileRoutine.StatusStorage ptr)
 			{
-				nint @as = SysUtil2.MakePtr<CreateFileRoutine.g>(ref ptr);
-				Buffer = new AlphaDesc(@as, 262);
-				error = new DecimalDesc(@as, 0, 2);
-				bj = @as;
+				nint address = SysUtil2.MakePtr<CreateFileRoutine.StatusStorage>(ref ptr);
+				Buffer = new AlphaDesc(address, 262);
+				error = new DecimalDesc(address, 0, 2);
+				BasePointer = address;
 				// Clears the 262-byte status buffer. The error view reads the first two bytes of
 				// that same buffer.
 				InitBuffer(0, 262, 3);
 			}
 
-			private nint bj;
-			public unsafe void InitBuffer(int pos, int len, int flg) => SysRoutines.init(bj + pos, SysUtil2.MakePtr<byte>(ref bi), pos, len);
+			private nint BasePointer;
+			public unsafe void InitBuffer(int pos, int len, int flg) => SysRoutines.init(BasePointer + pos, SysUtil2.MakePtr<byte>(ref DefaultBlock), pos, len);
 		}
 
 		private sealed partial class ResultView
@@ -82,32 +82,32 @@ namespace CreateFile
 
 			public ResultView(ref CreateFileRoutine.FileResult ptr)
 			{
-				nint @as = SysUtil2.MakePtr<CreateFileRoutine.FileResult>(ref ptr);
+				nint address = SysUtil2.MakePtr<CreateFileRoutine.FileResult>(ref ptr);
 				// The strname view starts at offset 24 and is 30 bytes wide; filespec follows at
 				// 54 (24 + 30) and is 255 bytes wide, so the two views do not overlap.
-				strname = new Synergex.SynergyDE.ArrayDesc(AlphaDesc.CreateRelative(24, 30), @as, 24, 1);
-				filespec = new Synergex.SynergyDE.ArrayDesc(AlphaDesc.CreateRelative(54, 255), @as, 54, 1);
-				verbose = new DecimalDesc(@as, 625, 1);
+				strname = new Synergex.SynergyDE.ArrayDesc(AlphaDesc.CreateRelative(24, 30), address, 24, 1);
+				filespec = new Synergex.SynergyDE.ArrayDesc(AlphaDesc.CreateRelative(54, 255), address, 54, 1);
+				verbose = new DecimalDesc(address, 625, 1);
 				// The replace, verbose and rpsopen flags fill single bytes at 624, 625 and 626,
 				// which are the last three bytes of the 627-byte result area.
-				replace = new DecimalDesc(@as, 624, 1);
+				replace = new DecimalDesc(address, 624, 1);
 				// The filecreated view starts at 309 (54 + 255) and is 255 bytes wide, which puts
 				// its end at 564, the offset where errtxt begins.
-				filecreated = new AlphaDesc(@as, 309, 255);
-				strcount = new DecimalDesc(@as, 12, 4);
-				errtxt = new AlphaDesc(@as, 564, 60);
-				rpsopen = new DecimalDesc(@as, 626, 1);
+				filecreated = new AlphaDesc(address, 309, 255);
+				strcount = new DecimalDesc(address, 12, 4);
+				errtxt = new AlphaDesc(address, 564, 60);
+				rpsopen = new DecimalDesc(address, 626, 1);
 				// The strnames view covers the same four bytes at offset 16 as the strnames int
 				// field in FileResult, so writing through either one changes the other.
-				strnames = new IntegerDesc(@as, 16, 4);
-				be = @as;
+				strnames = new IntegerDesc(address, 16, 4);
+				BasePointer = address;
 				// Zeroes all 627 bytes of the result area, so every view above starts from a
 				// cleared record rather than from leftover memory.
 				InitBuffer(0, 627, 3);
 			}
 
-			private nint be;
-			public unsafe void InitBuffer(int pos, int len, int flg) => SysRoutines.init(be + pos, SysUtil2.MakePtr<byte>(ref bd), pos, len);
+			private nint BasePointer;
+			public unsafe void InitBuffer(int pos, int len, int flg) => SysRoutines.init(BasePointer + pos, SysUtil2.MakePtr<byte>(ref DefaultBlock), pos, len);
 		}
 
 		[SynStructAttribute(md=132, sz=30, nm="CreateFile.MAIN$CREATEFILE.struct")]
