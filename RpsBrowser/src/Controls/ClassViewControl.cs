@@ -6,25 +6,25 @@ namespace RpsBrowser.Controls
 
     public class ClassViewControl : UserControl
     {
-        private System.Windows.Forms.Label lblKeysTitle;
+        private System.Windows.Forms.Label lblClassTitle;
         private System.Windows.Forms.TextBox txtClassCode;
 
         private void InitializeComponent()
         {
-          this.lblKeysTitle = new System.Windows.Forms.Label();
+          this.lblClassTitle = new System.Windows.Forms.Label();
           this.txtClassCode = new System.Windows.Forms.TextBox();
           this.SuspendLayout();
           // 
-          // lblKeysTitle
+          // lblClassTitle
           // 
-          this.lblKeysTitle.AutoSize = true;
-          this.lblKeysTitle.Dock = System.Windows.Forms.DockStyle.Top;
-          this.lblKeysTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-          this.lblKeysTitle.Location = new System.Drawing.Point(0, 0);
-          this.lblKeysTitle.Name = "lblKeysTitle";
-          this.lblKeysTitle.Size = new System.Drawing.Size(225, 24);
-          this.lblKeysTitle.TabIndex = 41;
-          this.lblKeysTitle.Text = "Structure as a C# Class";
+          this.lblClassTitle.AutoSize = true;
+          this.lblClassTitle.Dock = System.Windows.Forms.DockStyle.Top;
+          this.lblClassTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+          this.lblClassTitle.Location = new System.Drawing.Point(0, 0);
+          this.lblClassTitle.Name = "lblClassTitle";
+          this.lblClassTitle.Size = new System.Drawing.Size(225, 24);
+          this.lblClassTitle.TabIndex = 41;
+          this.lblClassTitle.Text = "Structure as a C# Class";
           // 
           // txtClassCode
           // 
@@ -43,7 +43,7 @@ namespace RpsBrowser.Controls
           this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
           this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
           this.Controls.Add(this.txtClassCode);
-          this.Controls.Add(this.lblKeysTitle);
+          this.Controls.Add(this.lblClassTitle);
           this.Name = "ClassViewControl";
           this.Size = new System.Drawing.Size(429, 307);
           this.ResumeLayout(false);
