@@ -198,8 +198,7 @@ namespace RpsBrowser.Forms
             }
             else
             {
-                RpsStructure str = null;
-                str = (RpsStructure)(mainTabControl.SelectedTab.Tag);
+                RpsStructure str = (RpsStructure)mainTabControl.SelectedTab.Tag;
 
                 statusBarFileLabel.Text = String.Format("STRUCTURE: {0}", str.Name);
                 statusBarDescriptionLabel.Text = String.Format("DESCRIPTION: {0}", str.Description);
